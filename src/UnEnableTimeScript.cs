@@ -1,0 +1,33 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Turns its object off UnEnableTime seconds after each enable.
+/// </summary>
+public class UnEnableTimeScript : MonoBehaviour {
+    public float UnEnableTime = 1;
+
+    void OnEnable()
+    {
+        Invoke("DisableFunc", UnEnableTime);
+    }
+
+    void DisableFunc()
+    {
+        gameObject.SetActive(false);
+    }
+
+    /// <summary>
+    /// Turns the object off one frame later instead of now.
+    /// </summary>
+    public void NextDisabele()
+    {
+        StartCoroutine(NextDisableCo());
+    }
+
+    private IEnumerator NextDisableCo()
+    {
+        yield return null;
+        DisableFunc();
+    }
+}
