@@ -33,7 +33,7 @@ public class AnimaScript : MonoBehaviour {
             AtkCt -= Time.deltaTime;
             if (AtkCt <= 0.0f) {
 
-                GameObject tama = RunMSc.PlayerPoolObj[((int)EN_PLAYERPOOL.TAMA_NUM + AtkPNo)].GetInstance();   //TAMA_NUM + AtkPNoが0,1,2であることを利用して書いてます。
+                GameObject tama = RunMSc.PlayerPoolObj[((int)EN_POOL_OBJ.ANIMA_TAMA_P1 + AtkPNo)].GetInstance();   //ANIMA_TAMA_P1(13) + AtkPNo(0〜9)がプール13〜22であることを利用して書いてます。
                 if (tama != null)
                 {
 				tama.transform.position = AtkPosObj.transform.position;

@@ -69,7 +69,7 @@ public class AreaScrollManager : MonoBehaviour
         for (int i = 0; i < 3; i++) { 
             EN_ITEM_KIND nDat = PDataMSc.ExAreaData.param[index].PickUpItems[i];
 
-            if (nDat == EN_ITEM_KIND.EN_ITEM_KIND_NON)
+            if (nDat == EN_ITEM_KIND.EN_NON_ITEM)
             {
                 PickUpImage[i].gameObject.SetActive(false);
             }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using DG.Tweening;
 using SmoothMoves;
-using Library_SpriteStudio.Control;
+using static Library_SpriteStudio.Control;
 
 /// <summary>
 /// Animation and death handling for an enemy body, driven by either SmoothMoves or SpriteStudio
@@ -233,7 +233,7 @@ public class BaseTekiScript : MonoBehaviour
 
             // Returns to idle only if the status has not moved to ATK_END or beyond during the
             // clip, e.g. by dying.
-            if (MyTekiSc.Teki_Status < EN_TEKI_STATUS.ATK_END &&　BoneAni != null)
+            if (MyTekiSc.Teki_Status < EN_TEKI_STATUS.DIE &&　BoneAni != null)
             {
                 BoneAni.CrossFade(IdleAnimeString);
                 MyTekiSc.Teki_Status = EN_TEKI_STATUS.IDLE;
@@ -281,7 +281,7 @@ public class BaseTekiScript : MonoBehaviour
             // A numeric user data value of 1 on a key frame marks the moment the attack lands.
             if (Data.Number == 1)
             {
-                if (MyTekiSc.Teki_Status < EN_TEKI_STATUS.ATK_END)
+                if (MyTekiSc.Teki_Status < EN_TEKI_STATUS.DIE)
                 {
                     MyTekiSc.AtkStart();
                 }

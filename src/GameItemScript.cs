@@ -75,7 +75,7 @@ public class GameItemScript : MonoBehaviour
     {
         // Once the player is at STOP or beyond, items only fall at the capped speed and cannot be
         // pulled in or collected.
-        if( PlayerSc.Player_Status >= EN_PLAYER_STATUS.STOP )
+        if( PlayerSc.Player_Status >= EN_PLAYER_STATUS.DIE )
         {
             if( MyRigid2D.velocity.y < -2.0f )
             {
@@ -175,7 +175,7 @@ public class GameItemScript : MonoBehaviour
             return;
         }
 
-        if(  PlayerSc.Player_Status >= EN_PLAYER_STATUS.STOP )
+        if(  PlayerSc.Player_Status >= EN_PLAYER_STATUS.DIE )
         {
             return;
         }

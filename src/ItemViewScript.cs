@@ -190,7 +190,7 @@ public class ItemViewScript : MonoBehaviour {
     private void MakeItems() {
         // The recommended tab is built by priority. Every other tab lists the items whose RareNum
         // equals the tab's value.
-        if ( Active_Tab == EN_ITEM_TAB.TAB_OSUSUME ) {
+        if ( Active_Tab == EN_ITEM_TAB.OSUSUME ) {
             MakeOsusume();
             DrawOsusume();
 

@@ -289,7 +289,7 @@ public class PlayerScript : MonoBehaviour
     void Update()
     {
         //ゴール到達、もしくはゲームオーバーの時はフリックもジャンプもない
-        if (Player_Status < EN_PLAYER_STATUS.GOAL)
+        if (Player_Status < EN_PLAYER_STATUS.DIE)
         {
             //ダメージ受けて無敵時間中の時
             if (Muteki_Flg)
@@ -695,7 +695,7 @@ public class PlayerScript : MonoBehaviour
     {
         //ゴール到達、もしくはゲームオーバーの時はアニメ関係ない。MutekiAnime_Flgは込みなのは元々下でチェックしてたModeから
         //例外でエラー出てたから
-        if (Player_Status < EN_PLAYER_STATUS.GOAL && MutekiAnime_Flg)
+        if (Player_Status < EN_PLAYER_STATUS.DIE && MutekiAnime_Flg)
         {
             //ダメージ受けた時にアニメを戻しておく
             ChangeAnime();
@@ -757,7 +757,7 @@ public class PlayerScript : MonoBehaviour
     public void HpChange(int ch_hp)
     {
         //ゲームオーバー、ゴール到達した場合は無視
-        if(Player_Status >= EN_PLAYER_STATUS.GOAL)
+        if(Player_Status >= EN_PLAYER_STATUS.DIE)
         {
             return;
         }
@@ -849,7 +849,7 @@ public class PlayerScript : MonoBehaviour
     private void OnTriggerEnter2D(Collider2D other)
     {
         // While the player is invulnerable or the run is over, contact with enemies does nothing.
-        if (Player_Status >= EN_PLAYER_STATUS.GOAL || Muteki_Flg)
+        if (Player_Status >= EN_PLAYER_STATUS.DIE || Muteki_Flg)
         {
             return;
         }
@@ -984,7 +984,7 @@ public class PlayerScript : MonoBehaviour
     {
         BaseMutekiTime = 1f;
         //受プレイヤー無敵時間増加で係数かかる
-        BaseMutekiTime *= (float)(1 + PDataMSc.Passive_Data[(int)EN_PASSIVE_KIND.PLAYER_MUTEKI_TIME]);
+        BaseMutekiTime *= (float)(1 + PDataMSc.Passive_Data[(int)EN_PASSIVE_KIND.EN_MUTEKI_TIME_UP]);
     }
 
     /// <summary>
@@ -995,7 +995,7 @@ public class PlayerScript : MonoBehaviour
         int p_lv = PDataMSc.GameData.PlayerLv;
         MaxHp = ExPlayerData[p_lv].Hp;
         //受プレイヤー最大HP増加で足す
-        MaxHp += Mathf.RoundToInt((float)PDataMSc.Passive_Data[(int)EN_PASSIVE_KIND.PLAYER_MAX_HP]);
+        MaxHp += Mathf.RoundToInt((float)PDataMSc.Passive_Data[(int)EN_PASSIVE_KIND.EN_HP_UP]);
         if (RunMSc.KoukokuKouka == EN_DOUGAKOUKOKU_KIND.NORMAL)
         {
             // An ad reward bonus adds 1 or 2 HP, and the total is capped at five.
@@ -1024,7 +1024,7 @@ public class PlayerScript : MonoBehaviour
     {
         Atk = ExPlayerData[plv].AtkNum;
         //受プレイヤー攻撃増加で係数増加
-        Atk *= 1 + PDataMSc.Passive_Data[(int)EN_PASSIVE_KIND.PLAYER_ATK_UP];
+        Atk *= 1 + PDataMSc.Passive_Data[(int)EN_PASSIVE_KIND.EN_ATK_UP];
         AtkKeisuu = ExPlayerData[plv].AtkKeisuu;
     }
 
@@ -1037,7 +1037,7 @@ public class PlayerScript : MonoBehaviour
         // AtkCt is indexed by companion kind minus one, so kind 0 has no entry.
         MaxAtkCount = ExPlayerData[plv].AtkCt[(int)RunMSc.AnimaKind - 1];
         //受プレイヤー攻撃回数増加で増加。最後の取得が加算分なので、ダロチ取得数で加算調整可能
-        MaxAtkCount += Mathf.RoundToInt((float)PDataMSc.Passive_Data[(int)EN_PASSIVE_KIND.PLAYER_ATK_CT_UP]);
+        MaxAtkCount += Mathf.RoundToInt((float)PDataMSc.Passive_Data[(int)EN_PASSIVE_KIND.EN_ATKNUM_UP]);
     }
 
     /// <summary>
@@ -1058,7 +1058,7 @@ public class PlayerScript : MonoBehaviour
     {
         double anima_atk = ExPlayerData[plv].AtkNum;
         //アニマ攻撃増加でさらに増額
-        anima_atk *= 1 + PDataMSc.Passive_Data[(int)EN_PASSIVE_KIND.ANIMA_ATK_UP];
+        anima_atk *= 1 + PDataMSc.Passive_Data[(int)EN_PASSIVE_KIND.EN_ANIMA_ATK_UP];
         // The companion's power is the player's base power, multiplied by the companion passive
         // bonus, and then by AnimaAtkBai.
         AnimaSc.SetAnimaAtk(anima_atk * AnimaAtkBai, ExPlayerData[plv].AtkKeisuu);
@@ -1072,7 +1072,7 @@ public class PlayerScript : MonoBehaviour
     {
         float anima_atk_kankaku = AnimaAtkKankakuBase * ExAnimaLvData[alv].AtkKankaku;
         //アニマ攻撃の間隔受動で酒が中なので割ってるから、増加なら短くなる
-        anima_atk_kankaku *= (float)(1 + PDataMSc.Passive_Data[(int)EN_PASSIVE_KIND.ANIMA_ATK_KANKAKU]);
+        anima_atk_kankaku *= (float)(1 + PDataMSc.Passive_Data[(int)EN_PASSIVE_KIND.EN_ANIMA_ATKKANKAKU_UP]);
         AnimaSc.SetAnimaAtkKankaku(anima_atk_kankaku);
     }
 
@@ -1097,7 +1097,7 @@ public class PlayerScript : MonoBehaviour
     {
         ItemuSuitoriKyori = ExAnimaData[(int)RunMSc.AnimaKind].HikiyoseBase * ExAnimaLvData[alv].Hikiyose;
         //アニマの引き寄せ距離が受動で変化するので
-        ItemuSuitoriKyori *= (float)(1 + PDataMSc.Passive_Data[(int)EN_PASSIVE_KIND.ANIMA_SUITORI]);
+        ItemuSuitoriKyori *= (float)(1 + PDataMSc.Passive_Data[(int)EN_PASSIVE_KIND.EN_SUIYOSE_UP]);
         //ミミちゃんの黒い魔方陣が大きすぎるのでだんだん小さくなるようにしてる
         float scale = (ItemuSuitoriKyori - 0.6f) * 0.91666f + 0.3f;
         MahoujinObj.transform.localScale = new Vector3(scale, scale, 1.0f);

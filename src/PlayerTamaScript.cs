@@ -202,7 +202,7 @@ public class PlayerTamaScript : MonoBehaviour
 
                 // Barrels are ignored once the player status is PLAYER_GAME_OVER or any later
                 // value in the enum.
-                if(PSc.Player_Status >= EN_PLAYER_STATUS.PLAYER_GAME_OVER)
+                if(PSc.Player_Status >= EN_PLAYER_STATUS.DIE)
                 {
                     return;
                 }

@@ -517,7 +517,7 @@ public class RunManagerScript : MonoBehaviour{
     IEnumerator StageChangeCoroutine(){
         // Once clear or game over is reached, no stage change may run. This guards against a kill
         // and a death landing together.
-        if ( GameStatus >= EN_GAME_STATUS.CLEAR ){
+        if ( GameStatus >= EN_GAME_STATUS.GAMEOVER ){
             yield break;
         }
         GameStatus = EN_GAME_STATUS.RUN_END;
@@ -553,7 +553,7 @@ public class RunManagerScript : MonoBehaviour{
                 // The status is checked again after the wait, because the player may have died
                 // during these 2 seconds.
                 yield return new WaitForSeconds ( 2f ); //敵弾が画面外に出るまで待つ
-                if ( GameStatus < EN_GAME_STATUS.CLEAR ){ //時差GAMEOVER判定を回避する
+                if ( GameStatus < EN_GAME_STATUS.GAMEOVER ){ //時差GAMEOVER判定を回避する
                     PlayerSc.PlayerAtarihantei(false);
                     GameStatus = EN_GAME_STATUS.AREA_CHANGE;
                     WhiteFadeSc.gameObject.SetActive(true);
@@ -563,7 +563,7 @@ public class RunManagerScript : MonoBehaviour{
             }
         }
 
-        if ( GameStatus >= EN_GAME_STATUS.CLEAR ){ //時差GAMEOVER判定を回避する
+        if ( GameStatus >= EN_GAME_STATUS.GAMEOVER ){ //時差GAMEOVER判定を回避する
             yield break;
         }
         StageNo++;
@@ -586,7 +586,7 @@ public class RunManagerScript : MonoBehaviour{
     /// drops, saves, then loads the result scene after the clear or game over effect.
     /// </summary>
     void GameOverFunc( bool area_clear ){
-        if ( GameStatus >= EN_GAME_STATUS.CLEAR ){
+        if ( GameStatus >= EN_GAME_STATUS.GAMEOVER ){
             Debug.LogError("ゲームオーバーが２回きてるよ。今までなら問題が起こっている");
             return;
         }

@@ -7,7 +7,7 @@
 using	UnityEngine;
 
 
-using	Library_SpriteStudio.Miscellaneousness;
+using static	Library_SpriteStudio.Miscellaneousness;
 
 
 

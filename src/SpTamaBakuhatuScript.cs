@@ -59,7 +59,7 @@ public class SpTamaBakuhatuScript : MonoBehaviour {
     }
     else if (other.gameObject.CompareTag("KayakuDaruTag")) {
       // Barrels are ignored once the player status has reached ON_COIN or any later value.
-      if (PTamaSc.PSc.Player_Status >= EN_PLAYER_STATUS.ON_COIN) {
+      if (PTamaSc.PSc.Player_Status >= EN_PLAYER_STATUS.DIE) {
         return;
       }
       TaruHitScript tsc = other.GetComponent<TaruHitScript>();

@@ -322,7 +322,7 @@ public class TekiScript : MonoBehaviour
         } else {
             // This relies on enum order: every status at or after CLEAR_TOKUTEN freezes movement,
             // and DoMoveStopFlg makes it happen once.
-            if(RunMSc.GameStatus >= EN_GAME_STATUS.CLEAR_TOKUTEN && !DoMoveStopFlg) {
+            if(RunMSc.GameStatus >= EN_GAME_STATUS.GAMEOVER && !DoMoveStopFlg) {
                 MoveStop();
                 DoMoveStopFlg = true;
             }
@@ -558,11 +558,11 @@ public class TekiScript : MonoBehaviour
     private void PointMove() {
         // At SINKA or any later status, wandering stops for good, because nothing sets MoveUpFlg
         // again.
-        if(RunMSc.GameStatus >= EN_GAME_STATUS.SINKA) {
+        if(RunMSc.GameStatus >= EN_GAME_STATUS.GAMEOVER) {
             return;
         }
 
-        if(BaseTekiSc.TekiMovePatarn == EN_TEKI_MOVE.FIX) {
+        if(BaseTekiSc.TekiMovePatarn == EN_TEKI_MOVE.NOT_MOVE) {
             return; //移動ありの奴はスルー
         }
 
@@ -712,7 +712,7 @@ public class TekiScript : MonoBehaviour
         RunMSc.AddPoints((ulong)GetPoint);
 
         //この場でエサ？をばら撒く
-        if(RunMSc.KoukokuKouka == EN_DOUGAKOUKOKU_KIND.NONE) {
+        if(RunMSc.KoukokuKouka == EN_DOUGAKOUKOKU_KIND.NON) {
 
             //経験値玉
             // E_Exp ポイント0も作る
@@ -725,7 +725,7 @@ public class TekiScript : MonoBehaviour
                 // previous one.
                 PlayTekiPos.z -= 1;
 
-                GameObject go = RunMSc.PlayerPoolObj[(int)EN_PUSH_OBJ_KIND.E_EXP].GetInstance();
+                GameObject go = RunMSc.PlayerPoolObj[(int)EN_POOL_OBJ.EXP_ITEM].GetInstance();
                 if(go != null) {
                     go.GetComponent<GameItemScript>().SetNum(GetExp);
                     go.transform.position = ExpPos;
@@ -750,7 +750,7 @@ public class TekiScript : MonoBehaviour
 
                 PlayTekiPos.z -= 1;
 
-                GameObject go = RunMSc.PlayerPoolObj[(int)EN_PUSH_OBJ_KIND.E_EXP].GetInstance();
+                GameObject go = RunMSc.PlayerPoolObj[(int)EN_POOL_OBJ.EXP_ITEM].GetInstance();
                 if(go != null) {
                     go.GetComponent<GameItemScript>().SetNum(exp_num);
                     go.transform.position = ExpPos;
@@ -777,7 +777,7 @@ public class TekiScript : MonoBehaviour
 
                 ExpPos.z -= 2f;
 
-                GameObject go = RunMSc.PlayerPoolObj[(int)EN_PUSH_OBJ_KIND.E_ESA].GetInstance();
+                GameObject go = RunMSc.PlayerPoolObj[(int)EN_POOL_OBJ.ESA_ITEM].GetInstance();
                 if(go != null) {
                     go.transform.position = ExpPos;
                     go.transform.localRotation = Quaternion.identity;
@@ -791,7 +791,7 @@ public class TekiScript : MonoBehaviour
 
                 ExpPos.z -= 2f;
 
-                GameObject go = RunMSc.PlayerPoolObj[(int)EN_PUSH_OBJ_KIND.E_ESA_BIG].GetInstance();
+                GameObject go = RunMSc.PlayerPoolObj[(int)EN_POOL_OBJ.ESA3_ITEM].GetInstance();
                 if(go != null) {
                     go.transform.position = ExpPos;
                     go.transform.localRotation = Quaternion.identity;
@@ -807,7 +807,7 @@ public class TekiScript : MonoBehaviour
 
             ExpPos.z -= 3f;
 
-            GameObject go = RunMSc.PlayerPoolObj[(int)EN_PUSH_OBJ_KIND.HIT_STRONG].GetInstance();
+            GameObject go = RunMSc.PlayerPoolObj[(int)EN_POOL_OBJ.POWERUP].GetInstance();
             if(go != null) {
                 go.transform.position = ExpPos;
                 go.transform.localRotation = Quaternion.identity;

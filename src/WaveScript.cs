@@ -68,7 +68,7 @@ public class WaveScript : MonoBehaviour {
                     }
                     // Statuses from MOVE_END upward count as finished, so the wave clears once all
                     // reach that point even if not yet destroyed.
-                    if (TekiSc[i].Teki_Status < EN_TEKI_STATUS.MOVE_END)
+                    if (TekiSc[i].Teki_Status < EN_TEKI_STATUS.DIE)
                     {
                         tou_flg = false;
                     }
@@ -183,7 +183,7 @@ public class WaveScript : MonoBehaviour {
     {
         for (int i = 0; i < TekiCt; i++)
         {
-            if (TekiSc[i].Teki_Status < EN_TEKI_STATUS.MOVE_END)
+            if (TekiSc[i].Teki_Status < EN_TEKI_STATUS.DIE)
             {
                 TekiSc[i].MoveStop();
             }
