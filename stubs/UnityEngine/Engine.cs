@@ -75,12 +75,18 @@ namespace UnityEngine
 				|| c.waitFor is Coroutine || c.waitFor is AsyncOperation || c.waitFor is CustomYieldInstruction);
 			Broadcast("LateUpdate");
 			ResumeCoroutines(c => c.waitFor is WaitForEndOfFrame);
+			DestroyDue();
+			SceneManager.EndOfFrame();
+			DestroyDue();
+		}
+
+		static void DestroyDue()
+		{
 			foreach (var d in destroyQueue.Where(d => d.time <= Time.time).ToArray())
 			{
 				destroyQueue.Remove(d);
 				DestroyNow(d.obj);
 			}
-			SceneManager.EndOfFrame();
 		}
 
 		/// <summary>Destroys every object, kept ones included, and clears the loop's state (between tests).</summary>
