@@ -65,7 +65,7 @@ public class AreaScrollManager : MonoBehaviour
     void AreaDataChange(int index)
     {
         // Always three pick-up slots, so PickUpImage needs at least three entries.
-        // EN_ITEM_KIND_NON hides a slot.
+        // EN_NON_ITEM hides a slot.
         for (int i = 0; i < 3; i++) { 
             EN_ITEM_KIND nDat = PDataMSc.ExAreaData.param[index].PickUpItems[i];
 

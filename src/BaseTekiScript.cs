@@ -231,7 +231,7 @@ public class BaseTekiScript : MonoBehaviour
 
             yield return new WaitForSeconds(BoneAni[AtkAnimeString].length);
 
-            // Returns to idle only if the status has not moved to ATK_END or beyond during the
+            // Returns to idle only if the status has not moved to DIE or beyond during the
             // clip, e.g. by dying.
             if (MyTekiSc.Teki_Status < EN_TEKI_STATUS.DIE &&　BoneAni != null)
             {

@@ -73,7 +73,7 @@ public class GameItemScript : MonoBehaviour
 
     void FixedUpdate()
     {
-        // Once the player is at STOP or beyond, items only fall at the capped speed and cannot be
+        // Once the player is at DIE or beyond, items only fall at the capped speed and cannot be
         // pulled in or collected.
         if( PlayerSc.Player_Status >= EN_PLAYER_STATUS.DIE )
         {

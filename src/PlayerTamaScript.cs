@@ -200,7 +200,7 @@ public class PlayerTamaScript : MonoBehaviour
             else if (other.gameObject.CompareTag("KayakuDaruTag"))
             {
 
-                // Barrels are ignored once the player status is PLAYER_GAME_OVER or any later
+                // Barrels are ignored once the player status is DIE or any later
                 // value in the enum.
                 if(PSc.Player_Status >= EN_PLAYER_STATUS.DIE)
                 {

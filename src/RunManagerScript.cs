@@ -9,7 +9,7 @@ using DG.Tweening;
 
 /// <summary>
 /// Drives one play session as a state machine on GameStatus. Several checks compare the enum by
-/// order ("&gt;= CLEAR", "7..10"), so the declaration order of EN_GAME_STATUS must stay as it is.
+/// order ("&gt;= GAMEOVER", "7..10"), so the declaration order of EN_GAME_STATUS must stay as it is.
 /// </summary>
 public class RunManagerScript : MonoBehaviour{
 

@@ -58,7 +58,7 @@ public class SpTamaBakuhatuScript : MonoBehaviour {
       }
     }
     else if (other.gameObject.CompareTag("KayakuDaruTag")) {
-      // Barrels are ignored once the player status has reached ON_COIN or any later value.
+      // Barrels are ignored once the player status has reached DIE or any later value.
       if (PTamaSc.PSc.Player_Status >= EN_PLAYER_STATUS.DIE) {
         return;
       }

@@ -320,7 +320,7 @@ public class TekiScript : MonoBehaviour
                 }
             }
         } else {
-            // This relies on enum order: every status at or after CLEAR_TOKUTEN freezes movement,
+            // This relies on enum order: every status at or after GAMEOVER freezes movement,
             // and DoMoveStopFlg makes it happen once.
             if(RunMSc.GameStatus >= EN_GAME_STATUS.GAMEOVER && !DoMoveStopFlg) {
                 MoveStop();
@@ -556,7 +556,7 @@ public class TekiScript : MonoBehaviour
     //====================================
     //====================================
     private void PointMove() {
-        // At SINKA or any later status, wandering stops for good, because nothing sets MoveUpFlg
+        // At GAMEOVER or any later status, wandering stops for good, because nothing sets MoveUpFlg
         // again.
         if(RunMSc.GameStatus >= EN_GAME_STATUS.GAMEOVER) {
             return;

@@ -66,7 +66,7 @@ public class WaveScript : MonoBehaviour {
                     {
                         zen_flg = false;
                     }
-                    // Statuses from MOVE_END upward count as finished, so the wave clears once all
+                    // Statuses from DIE upward count as finished, so the wave clears once all
                     // reach that point even if not yet destroyed.
                     if (TekiSc[i].Teki_Status < EN_TEKI_STATUS.DIE)
                     {
