@@ -37,6 +37,9 @@ namespace Host
 			Engine.Reset();
 			Directory.CreateDirectory(data);
 			Application.persistentDataPath = data;
+			// Nothing leaves this machine: the shop's web clock request goes to a closed local port and
+			// falls back to the device clock.
+			System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:9");
 			Scenes.Register();
 			SceneManager.Load(scene);
 			Engine.Step();

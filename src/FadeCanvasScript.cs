@@ -1,7 +1,7 @@
 using System;
-using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;
+using DG.Tweening;
 
 /// <summary>
 /// Full-screen fade. Only the alpha of FadeImage changes, so a white image gives a white fade.
@@ -28,27 +28,18 @@ public class FadeCanvasScript : MonoBehaviour
 		StartFade(0.0f, 1.0f, 1, callBack);
 	}
 
+	// A tween rather than a coroutine, so a fade keeps going while its canvas is hidden.
 	void StartFade(float from, float to, int kind, Action<int> callBack)
 	{
-		StopAllCoroutines();
-		StartCoroutine(Fade(from, to, kind, callBack));
-	}
-
-	IEnumerator Fade(float from, float to, int kind, Action<int> callBack)
-	{
-		float time = 0.0f;
+		FadeImage.DOKill();
 		SetAlpha(from);
-		while (time < FadeTime)
+		FadeImage.DOFade(to, FadeTime).SetEase(Ease.Linear).SetUpdate(true).OnComplete(() =>
 		{
-			yield return null;
-			time += Time.unscaledDeltaTime;
-			SetAlpha(Mathf.Lerp(from, to, time / FadeTime));
-		}
-
-		if (callBack != null)
-		{
-			callBack(kind);
-		}
+			if (callBack != null)
+			{
+				callBack(kind);
+			}
+		});
 	}
 
 	void SetAlpha(float alpha)

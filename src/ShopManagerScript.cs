@@ -123,7 +123,7 @@ public class ShopManagerScript : MonoBehaviour
             },
             () => {
 
-                shopInfo.text = "请检查您的网络";
+                shopinfo2.text = "请检查您的网络";
                 ui.SetActive(true);
                 shopInfo.gameObject.SetActive(false);
                 shopinfo2.gameObject.SetActive(true);

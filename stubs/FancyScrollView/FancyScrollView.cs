@@ -1,4 +1,5 @@
 // Stand-in for FancyScrollView: one cell per item from a prefab, placed by a scroll position (in cells) that moves to an index over a duration or by a drag.
+// Cell copies are named by their index (prefab name + index) so the host can tap one.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -49,6 +50,7 @@ namespace FancyScrollView
 			while (cells.Count < cellData.Count)
 			{
 				GameObject obj = Instantiate(cellPrefab, cellContainer != null ? cellContainer : transform);
+				obj.name = cellPrefab.name + cells.Count;
 				cells.Add(obj.GetComponent<FancyScrollViewCell<TData, TContext>>());
 			}
 			while (cells.Count > cellData.Count)
@@ -86,9 +88,11 @@ namespace FancyScrollView
 			}
 		}
 
-		// deltaCells > 0 moves toward later items; then snaps to the nearest cell.
-		public void Drag(float deltaCells)
+		// A finger dragged by delta pixels (the host's drag): leftward moves toward later items, a cell spanning
+		// cellInterval of the screen's width; then snaps to the nearest cell.
+		public void Drag(Vector2 delta)
 		{
+			float deltaCells = -delta.x / (Screen.width * cellInterval);
 			float position = Math.Clamp(currentPosition + deltaCells, 0f, Math.Max(cellData.Count - 1, 0));
 			UpdatePosition(position);
 			int index = (int)Math.Floor(position + 0.5f);
