@@ -722,7 +722,7 @@ public class ResultManagerScript : MonoBehaviour {
             TmpObj = Instantiate(PreStoryObj, DialogCanvasObj.transform);
             TmpSSScr = TmpObj.GetComponent<StageStartStoryScript>();
 
-            TmpSSScr.SetStoryData(StageClearStartNo, StageClearEndNo, this.gameObject);
+            TmpSSScr.SetStoryData(StageClearStartNo, StageClearEndNo, this.gameObject, false);
             SingletonMonoBehaviour<GameManagerScript>.Instance.BackButtonAction = new System.Action(TmpSSScr.SkipButtonOn);
 
             AdMSc.HideCustomBanner();
