@@ -97,11 +97,11 @@ public class AreaSelectTests : GameTest
 		OpenShop();
 		foreach (EN_KAKIN_KIND k in Enum.GetValues<EN_KAKIN_KIND>().Where(k => k != EN_KAKIN_KIND.MAX_COUNT))
 			Assert.Matches("Shop/" + k + "/Price: ¥[0-9]+", Screen);
-		Do("click Shop/TICKET_M", "wait 0.2");
-		Assert.Contains(Wait + ": 正在通讯", Screen);
+		Do("click Shop/TICKET_M", "wait 0.7");
+		Assert.Contains(Wait + ": 正在通讯・", Screen);
 		Do("back");
 		Assert.NotNull(Find("Shop"));
-		Do("wait 0.5");
+		Do("wait 1");
 		Assert.Null(Find(Wait));
 		Assert.Equal(0, Player.GameData.Ticket);
 		Assert.Contains("TicketText: 0", Screen);
@@ -113,7 +113,7 @@ public class AreaSelectTests : GameTest
 		OpenShop();
 		com.norriria.gameworks.GameIAPManager.TestPaid = true;
 		int lv = Player.GameData.PlayerLv;
-		Do("click Shop/TICKET_M", "wait 1", "click Shop/PLV_S", "wait 1");
+		Do("click Shop/TICKET_M", "wait 2", "click Shop/PLV_S", "wait 2");
 		Assert.Contains("TicketText: 30", Screen);
 		Assert.Equal(30, SaveFile.GetProperty("Ticket").GetInt64());
 		Assert.Equal(lv + 1, SaveFile.GetProperty("PlayerLv").GetInt32());

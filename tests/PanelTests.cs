@@ -21,7 +21,7 @@ public class PanelTests : GameTest
 		Open();
 		Assert.Contains(P + "Items/UIItem_0/Button/Text: CNY18", Screen);
 		Assert.Contains(Item1 + "/Text: CNY228", Screen);
-		Do("click " + P + "Items/UIItem_0/Button", "click " + Item1, "wait 0.6");
+		Do("click " + P + "Items/UIItem_0/Button", "click " + Item1, "wait 1.6");
 		Assert.Contains(P + "OutputMessage:  / Buy lvup_player_s.com.elvirix Fail! / Buy ticket_ll.com.elvirix Fail!", Screen);
 		Do("click " + P + "ButtonRestore", "click " + P + "ButtonShowInst", "click " + P + "ButtonShowVideo");
 		Assert.Contains(P + "OutputMessage:  / Got RestorePurchase ID list  / 尝试播放插屏广告 / 播放视频广告失败", Screen);

@@ -79,7 +79,7 @@ namespace com.norriria.gameworks
 
 		static IEnumerator StoreRoundTrip(string productId, Action<string> onSuccess, Action<string> onFail)
 		{
-			for (float t = 0f; t < 0.5f; t += Time.unscaledDeltaTime) yield return null;
+			for (float t = 0f; t < 1.5f; t += Time.unscaledDeltaTime) yield return null;
 			Action<string> answer = TestPaid ? onSuccess : onFail;
 			if (answer != null) answer(productId);
 		}
