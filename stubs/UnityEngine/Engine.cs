@@ -37,10 +37,11 @@ namespace UnityEngine
 			if (deferAwake == 0) foreach (GameObject go in all.ToArray()) if (go.activeInHierarchy) WakeObject(go);
 		}
 
+		/// <summary>Runs frames for that much real time, at whatever frame rate the scenes set meanwhile.</summary>
 		public static void Run(float seconds)
 		{
-			float dt = 1f / (Application.targetFrameRate > 0 ? Application.targetFrameRate : 60);
-			for (float t = 0; t < seconds - 1e-4f; t += dt) Step();
+			double end = Time.unscaledTime + (double)seconds - 1e-4;
+			while (Time.unscaledTime < end) Step();
 		}
 
 		public static void Step()

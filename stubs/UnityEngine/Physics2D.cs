@@ -1,4 +1,4 @@
-// Stand-in for Unity's 2D physics: box and circle colliders as axis-aligned shapes, trigger enter messages,
+// Stand-in for Unity's 2D physics: box and circle colliders as axis-aligned shapes, trigger enter messages, a layer collision matrix,
 // and rigid bodies moved by velocity and gravity each fixed step.
 using System.Collections.Generic;
 using System.Linq;
@@ -47,6 +47,14 @@ namespace UnityEngine
 	{
 		public static Vector2 gravity = new Vector2(0, -9.81f);
 		static HashSet<(Collider2D, Collider2D)> touching = new HashSet<(Collider2D, Collider2D)>();
+		static readonly HashSet<(int, int)> ignored = new HashSet<(int, int)>();
+
+		/// <summary>The project's layer collision matrix: pairs of layers whose colliders never touch.</summary>
+		public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore = true)
+		{
+			if (ignore) { ignored.Add((layer1, layer2)); ignored.Add((layer2, layer1)); }
+			else { ignored.Remove((layer1, layer2)); ignored.Remove((layer2, layer1)); }
+		}
 
 		internal static void Step(float dt)
 		{
@@ -63,7 +71,7 @@ namespace UnityEngine
 			for (int i = 0; i < cols.Count; i++)
 				for (int j = i + 1; j < cols.Count; j++)
 				{
-					if (cols[i].gameObject == cols[j].gameObject || !Overlap(shapes[i], shapes[j])) continue;
+					if (cols[i].gameObject == cols[j].gameObject || ignored.Contains((cols[i].gameObject.layer, cols[j].gameObject.layer)) || !Overlap(shapes[i], shapes[j])) continue;
 					now.Add((cols[i], cols[j]));
 					if (touching.Contains((cols[i], cols[j]))) continue;
 					Enter(cols[i], cols[j]);
