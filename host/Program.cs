@@ -58,6 +58,7 @@ namespace Host
 				case "drag": Drag(w[1], float.Parse(w[2]), float.Parse(w[3])); break;
 				case "back": Input.PressKey(KeyCode.Escape); Engine.Step(); break;
 				case "screen": Console.Write(Screen()); break;
+				case "resume": Resume(); break;
 				default: throw new ArgumentException("unknown command: " + w[0]);
 			}
 		}
@@ -87,6 +88,17 @@ namespace Host
 		{
 			GameObject go = Find(name);
 			go.SendMessage("Drag", new Vector2(dx, dy), SendMessageOptions.DontRequireReceiver);
+			Engine.Step();
+		}
+
+		/// <summary>The player comes back to the app (from a link, the store or another app), as Unity tells each script.</summary>
+		public static void Resume()
+		{
+			foreach (GameObject go in Engine.Objects.Where(g => g.activeInHierarchy))
+			{
+				go.SendMessage("OnApplicationPause", false, SendMessageOptions.DontRequireReceiver);
+				go.SendMessage("OnApplicationFocus", true, SendMessageOptions.DontRequireReceiver);
+			}
 			Engine.Step();
 		}
 

@@ -156,7 +156,7 @@ public class AreaSelectTests : GameTest
 		Launch();
 		Do("wait 2", "click TouchGamen", "wait 0.1");
 		Assert.NotNull(Find("FadeCanvas"));
-		Find("PlayerDataManager").SendMessage("OnApplicationPause", false);
+		Do("resume");
 		Assert.NotNull(Find("DialogCanvas/WebView(Clone)"));
 		Assert.Null(Find("FadeCanvas"));
 		Assert.Equal(0f, Time.timeScale);
@@ -171,7 +171,7 @@ public class AreaSelectTests : GameTest
 	{
 		Open(7, 0, playCt: 1);
 		Do("click MainUI/ShopButton");
-		Find("PlayerDataManager").SendMessage("OnApplicationPause", false);
+		Do("resume");
 		Do("wait 0.1", "back", "wait 0.1");
 		Assert.Null(Find("DialogCanvas/WebView(Clone)"));
 		Do("back", "wait 0.1");
