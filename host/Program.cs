@@ -55,7 +55,7 @@ namespace Host
 				case "click": Click(w[1]); break;
 				case "down": Pointer(w[1], EventTriggerType.PointerDown); break;
 				case "up": Pointer(w[1], EventTriggerType.PointerUp); break;
-				case "drag": Drag(w[1], float.Parse(w[2]), float.Parse(w[3])); break;
+				case "drag": Drag(w[1], float.Parse(w[2], System.Globalization.CultureInfo.InvariantCulture), float.Parse(w[3], System.Globalization.CultureInfo.InvariantCulture)); break;
 				case "back": Input.PressKey(KeyCode.Escape); Engine.Step(); break;
 				case "screen": Console.Write(Screen()); break;
 				case "resume": Resume(); break;

@@ -22,8 +22,6 @@ public class AsobikataScript : MonoBehaviour
 		}
 		ButtonTouchFlg = true;
 
-		SingletonMonoBehaviour<SoundManager>.Instance.PlaySE(EN_SE_SYSTEM.SE_PIKO_OK);
-
 		if (ParentCallBack != null)
 		{
 			ParentCallBack(true);

@@ -53,8 +53,6 @@ public class DropItemDialogScript : MonoBehaviour
 		}
 		ButtonTouchFlg = true;
 
-		SingletonMonoBehaviour<SoundManager>.Instance.PlaySE(EN_SE_SYSTEM.SE_PIKO_OK);
-
 		if (ParentCallBack != null)
 		{
 			ParentCallBack(0);

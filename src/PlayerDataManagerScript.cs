@@ -175,17 +175,16 @@ public class PlayerDataManagerScript : SingletonMonoBehaviour<PlayerDataManagerS
 	}
 
 	/// <summary>
-	/// Raises an item one level (up to MaxLv) and spends use_ticket tickets. An item reaching level 1
-	/// is marked new (companions also in NewAnimaFlg). Once every other item is owned, the special
-	/// companion is given and SpAnimaGetFlg shows the reward dialog on the result screen.
+	/// Raises an item one level. An item reaching level 1 is marked new (companions also in
+	/// NewAnimaFlg). Once every other item is owned, the special companion is given and
+	/// SpAnimaGetFlg shows the reward dialog on the result screen. The callers' last argument
+	/// (always 0) is not used.
 	/// </summary>
-	public void AddItemData(EN_ITEM_KIND kind, bool save = true, int use_ticket = 0){
+	public void AddItemData(EN_ITEM_KIND kind, bool save = true, int n = 0){
 		int no = (int)kind;
-		if(GameData.ItemLv[no] < ExItemData.param[no].MaxLv){
-			GameData.ItemLv[no]++;
-			if(GameData.ItemLv[no] == 1){
-				SetNewFlg(no);
-			}
+		GameData.ItemLv[no]++;
+		if(GameData.ItemLv[no] == 1){
+			SetNewFlg(no);
 		}
 
 		int sp = (int)EN_ITEM_KIND.EN_ANIMA_SPECIAL;
@@ -195,9 +194,6 @@ public class PlayerDataManagerScript : SingletonMonoBehaviour<PlayerDataManagerS
 			SpAnimaGetFlg = true;
 		}
 
-		if(use_ticket != 0){
-			ChTicket(-use_ticket, false);
-		}
 		if(save){
 			SaveData();
 		}

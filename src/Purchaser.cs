@@ -17,7 +17,6 @@ public class Purchaser : SingletonMonoBehaviour<Purchaser>
 
 	[SerializeField] GameObject PreKakinWaitObj;
 	private GameObject KakinWaitObj;
-	private Action PrevBackButtonAction;
 
 	// Store product of each EN_KAKIN_KIND (IAPProductstTable PurchaseID).
 	private static readonly string[] PurchaseID = {
@@ -76,19 +75,8 @@ public class Purchaser : SingletonMonoBehaviour<Purchaser>
 
 	void BuyProduct(EN_KAKIN_KIND kind)
 	{
-		// One purchase at a time.
-		if (KakinWaitObj != null)
-		{
-			return;
-		}
-
 		GameObject dialogCanvas = GameObject.FindWithTag("DialogCanvasTag");
 		KakinWaitObj = Instantiate(PreKakinWaitObj, dialogCanvas.transform);
-
-		// The back button does nothing while the store is answering.
-		GameManagerScript GameMSc = SingletonMonoBehaviour<GameManagerScript>.Instance;
-		PrevBackButtonAction = GameMSc.BackButtonAction;
-		GameMSc.BackButtonAction = null;
 
 		GameIAPManager.BuyItem(PurchaseID[(int)kind], (string id) =>
 		{
@@ -105,8 +93,6 @@ public class Purchaser : SingletonMonoBehaviour<Purchaser>
 	void CloseWait()
 	{
 		Destroy(KakinWaitObj);
-		KakinWaitObj = null;
-		SingletonMonoBehaviour<GameManagerScript>.Instance.BackButtonAction = PrevBackButtonAction;
 	}
 
 	void GivePack(EN_KAKIN_KIND kind)
@@ -135,8 +121,6 @@ public class Purchaser : SingletonMonoBehaviour<Purchaser>
 		}
 
 		PDataMSc.SaveData();
-
-		SingletonMonoBehaviour<SoundManager>.Instance.PlaySE(EN_SE_SYSTEM.SE_CHIRIN);
 
 		ShopManagerScript shop = FindObjectOfType<ShopManagerScript>();
 		if (shop != null)

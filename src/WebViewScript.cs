@@ -13,6 +13,13 @@ public class WebViewScript : MonoBehaviour
 
 	private Action PrevBackButtonAction;
 	private bool ButtonTouchFlg;
+	private float PrevTimeScale;
+
+	// Runs as the view is made, before WebKoukokuView stops time.
+	void Awake()
+	{
+		PrevTimeScale = Time.timeScale;
+	}
 
 	void Start()
 	{
@@ -31,7 +38,7 @@ public class WebViewScript : MonoBehaviour
 
 		GameManagerScript GameMSc = SingletonMonoBehaviour<GameManagerScript>.Instance;
 
-		Time.timeScale = 1.0f;
+		Time.timeScale = PrevTimeScale;
 
 		// The fade canvas was hidden, so it is searched among inactive objects too.
 		if (GameMSc.FadeOnOff)

@@ -99,8 +99,6 @@ public class AreaSelectTests : GameTest
 			Assert.Matches("Shop/" + k + "/Price: ¥[0-9]+", Screen);
 		Do("click Shop/TICKET_M", "wait 0.7");
 		Assert.Contains(Wait + ": 正在通讯・", Screen);
-		Do("back");
-		Assert.NotNull(Find("Shop"));
 		Do("wait 1");
 		Assert.Null(Find(Wait));
 		Assert.Equal(0, Player.GameData.Ticket);

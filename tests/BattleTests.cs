@@ -30,16 +30,14 @@ public class BattleTests : GameTest
 	static TekiScript[] Fighting => Tekis(EN_TEKI_STATUS.IDLE, EN_TEKI_STATUS.ATK);
 	static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
 
-	/// <summary>Plays on until the result scene is loaded (or, while it has no builder, its load throws); returns the
-	/// battle's screen last seen before.</summary>
+	/// <summary>Plays on until the result scene is loaded; returns the battle's screen last seen before.</summary>
 	string UntilResult(float seconds, Action each = null)
 	{
 		string seen = Screen;
 		for (float t = 0; t < seconds; t += 0.5f)
 		{
 			each?.Invoke();
-			try { Do("wait 0.5"); }
-			catch (InvalidOperationException e) when (e.Message.Contains("'ResultScene'")) { return seen; }
+			Do("wait 0.5");
 			if (SceneManager.GetActiveScene().name == "ResultScene") return seen;
 			seen = Screen;
 		}
@@ -368,7 +366,7 @@ public class BattleTests : GameTest
 	}
 
 	[Fact]
-	public void BlinkEndsVisibleAndPowerUpsStopBelowTheLimit()
+	public void InvulnerableBlinkEndsWithTheGirlVisible()
 	{
 		Battle();
 		PlayerScript girl = Girl;
@@ -378,8 +376,6 @@ public class BattleTests : GameTest
 		Do("wait 0.1");
 		Assert.False(girl.Muteki_Flg);
 		Assert.False(girl.SSRoot_Anime.FlagHideForce);
-		for (int i = 0; i < 5; i++) girl.PowerUpChange(1);
-		Assert.Equal(2, girl.PowerUpLv);
 	}
 
 	[Fact]

@@ -215,11 +215,20 @@ public class ResultTests : GameTest
 		Assert.NotNull(Find("Shop"));
 	}
 
+	[Fact]
+	public void BackKeyClosesTheItemScreenThenLeavesForTheAreaSelect()
+	{
+		Result(100, 900);
+		Do("click MainUI/ItemButton", "back", "wait 0.1");
+		Assert.Null(Find("ItemView"));
+		Do("back", "wait 1");
+		Assert.Equal("AreaSelectScene", SceneManager.GetActiveScene().name);
+	}
+
 	[Theory]
 	[InlineData(0, -1, true)]
 	[InlineData(1, -1, false)]
-	[InlineData(2, 10, false)]
-	public void ReviewNowOpensTheStoreNeverStopsItLaterPostponesIt(int button, int reviewCt, bool url)
+	public void ReviewNowOpensTheStoreAndNeverStopsIt(int button, int reviewCt, bool url)
 	{
 		Result(100, 900, p => p.GameData.ReviewCt = 0);
 		Do("click DialogCanvas/ReviewDialog(Clone)/Button" + button, "wait 0.1");

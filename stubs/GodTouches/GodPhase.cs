@@ -8,6 +8,5 @@ namespace GodTouches
 		Moved = 1,
 		Stationary = 2,
 		Ended = 3,
-		Canceled = 4,
 	}
 }

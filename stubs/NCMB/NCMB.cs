@@ -13,8 +13,7 @@ namespace NCMB
 
 	public class NCMBException : Exception
 	{
-		public string ErrorCode;
-		public NCMBException(string code, string message) : base(message) { ErrorCode = code; }
+		public NCMBException(string message) : base(message) { }
 	}
 
 	public class NCMBSettings : MonoBehaviour { }
@@ -48,7 +47,6 @@ namespace NCMB
 
 		public object this[string key]
 		{
-			get { return fields[key]; }
 			set { fields[key] = value; }
 		}
 
@@ -72,7 +70,7 @@ namespace NCMB
 			}
 			else
 			{
-				error = new NCMBException("E404001", "No data available.");
+				error = new NCMBException("No data available.");
 			}
 			if (callback != null) callback(error);
 		}

@@ -16,7 +16,6 @@ namespace SmoothMoves
 	public class BoneAnimation : MonoBehaviour
 	{
 		public List<AnimationStateSM> Clips = new List<AnimationStateSM>();
-		public Color MeshColor = Color.white;
 
 		AnimationStateSM playing;
 		float time;
@@ -49,7 +48,6 @@ namespace SmoothMoves
 
 		public void SetMeshColor(Color color)
 		{
-			MeshColor = color;
 		}
 
 		void Update()

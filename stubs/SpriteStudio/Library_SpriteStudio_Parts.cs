@@ -16,13 +16,8 @@ public static partial class Library_SpriteStudio
 	{
 		public class ColorBlendOverwrite
 		{
-			public KindColorOperation Operation;
-			public Color ColorOverall = Color.white;
-
 			public void SetOverall(KindColorOperation KindOperation, ref Color DataColor)
 			{
-				Operation = KindOperation;
-				ColorOverall = DataColor;
 			}
 		}
 	}

@@ -8,8 +8,6 @@ public class Script_SpriteStudio_Root : MonoBehaviour
 	public enum PlayStyle
 	{
 		NO_CHANGE = -1,
-		NORMAL = 0,
-		PINGPONG,
 	}
 
 	[Serializable]
@@ -86,7 +84,7 @@ public class Script_SpriteStudio_Root : MonoBehaviour
 		return true;
 	}
 
-	public bool HideSetForce(int IDParts, bool FlagSwitch, bool FlagSetChild = false, bool FlagSetInstance = false)
+	public bool HideSetForce(int IDParts, bool FlagSwitch, bool FlagSetChild = false)
 	{
 		FlagHideForce = FlagSwitch;
 		return true;

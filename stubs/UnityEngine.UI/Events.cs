@@ -12,8 +12,6 @@ namespace UnityEngine.Events
 	{
 		protected List<Delegate> m_Calls = new List<Delegate>();
 		protected void Add(Delegate call) => m_Calls.Add(call);
-		protected void Remove(Delegate call) => m_Calls.Remove(call);
-		public void RemoveAllListeners() => m_Calls.Clear();
 		protected Delegate[] Calls() => m_Calls.ToArray();
 	}
 
@@ -21,7 +19,6 @@ namespace UnityEngine.Events
 	public class UnityEvent : UnityEventBase
 	{
 		public void AddListener(UnityAction call) => Add(call);
-		public void RemoveListener(UnityAction call) => Remove(call);
 		public void Invoke() { foreach (UnityAction c in Calls()) c(); }
 	}
 
@@ -29,7 +26,6 @@ namespace UnityEngine.Events
 	public class UnityEvent<T0> : UnityEventBase
 	{
 		public void AddListener(UnityAction<T0> call) => Add(call);
-		public void RemoveListener(UnityAction<T0> call) => Remove(call);
 		public void Invoke(T0 arg0) { foreach (UnityAction<T0> c in Calls()) c(arg0); }
 	}
 }

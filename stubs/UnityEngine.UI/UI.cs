@@ -1,6 +1,5 @@
 // Stand-in for Unity UI (UnityEngine.UI): Graphic, Image, Text, Selectable, Button, Slider.
 using UnityEngine.Events;
-using UnityEngine.EventSystems;
 
 namespace UnityEngine.UI
 {
@@ -26,22 +25,15 @@ namespace UnityEngine.UI
 		public bool interactable = true;
 	}
 
-	public class Button : Selectable, IPointerClickHandler
+	public class Button : Selectable
 	{
 		[System.Serializable] public class ButtonClickedEvent : UnityEvent { }
 		public ButtonClickedEvent onClick = new ButtonClickedEvent();
-
-		public virtual void OnPointerClick(PointerEventData eventData)
-		{
-			if (isActiveAndEnabled && interactable) onClick.Invoke();
-		}
 	}
 
 	public class Slider : Selectable
 	{
 		[SerializeField] private float m_MinValue, m_MaxValue = 1f, m_Value;
-		public float minValue { get => m_MinValue; set { m_MinValue = value; this.value = m_Value; } }
-		public float maxValue { get => m_MaxValue; set { m_MaxValue = value; this.value = m_Value; } }
 		public float value { get => m_Value; set => m_Value = System.Math.Clamp(value, m_MinValue, m_MaxValue); }
 	}
 }

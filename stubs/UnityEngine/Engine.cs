@@ -19,8 +19,6 @@ namespace UnityEngine
 		static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
 		/// <summary>Every object in the scene, kept ones included, in the order they were made.</summary>
 		public static GameObject[] Objects => all.ToArray();
-		/// <summary>Exceptions thrown by scripts: Unity logs them and goes on; tests may look here.</summary>
-		public static readonly List<Exception> Exceptions = new List<Exception>();
 
 		/// <summary>Builds a prefab: what build makes is an asset, never in the scene, never awakened, only copied.</summary>
 		public static T Prefab<T>(Func<T> build) where T : Object
@@ -62,7 +60,6 @@ namespace UnityEngine
 				Time.deltaTime = Time.fixedDeltaTime;
 				Broadcast("FixedUpdate");
 				Physics2D.Step(Time.fixedDeltaTime);
-				ResumeCoroutines(c => c.waitFor is WaitForFixedUpdate);
 				Time.deltaTime = keep;
 			}
 			RunStarts();
@@ -72,10 +69,9 @@ namespace UnityEngine
 				invokes.Remove(inv);
 				if (inv.owner != null) Call(inv.owner, FindMethod(inv.owner.GetType(), inv.method, 0), null);
 			}
-			ResumeCoroutines(c => c.waitFor == null || c.waitFor is WaitForSeconds || c.waitFor is WaitForSecondsRealtime
-				|| c.waitFor is Coroutine || c.waitFor is AsyncOperation || c.waitFor is CustomYieldInstruction);
+			ResumeCoroutines(false);
 			Broadcast("LateUpdate");
-			ResumeCoroutines(c => c.waitFor is WaitForEndOfFrame);
+			ResumeCoroutines(true);
 			DestroyDue();
 			SceneManager.EndOfFrame();
 			DestroyDue();
@@ -94,7 +90,7 @@ namespace UnityEngine
 		public static void Reset()
 		{
 			foreach (GameObject go in all.ToArray()) if (go.transform.m_parent == null) DestroyNow(go);
-			all.Clear(); destroyQueue.Clear(); coroutines.Clear(); invokes.Clear(); Exceptions.Clear();
+			all.Clear(); destroyQueue.Clear(); coroutines.Clear(); invokes.Clear();
 			deferAwake = prefabMode = 0;
 			Time.Reset();
 			Input.Reset();
@@ -117,7 +113,6 @@ namespace UnityEngine
 			try { return m.Invoke(c, args); }
 			catch (TargetInvocationException e)
 			{
-				Exceptions.Add(e.InnerException);
 				Console.Error.WriteLine("Exception in " + c.GetType().Name + "." + m.Name + ": " + e.InnerException);
 				return null;
 			}
@@ -126,7 +121,7 @@ namespace UnityEngine
 		static void Message(Component c, string name)
 		{
 			object r = Call(c, FindMethod(c.GetType(), name, 0), null);
-			if (r is IEnumerator e) StartCoroutine((MonoBehaviour)c, e, null);
+			if (r is IEnumerator e) StartCoroutine((MonoBehaviour)c, e);
 		}
 
 		static void Broadcast(string name)
@@ -223,14 +218,14 @@ namespace UnityEngine
 		}
 
 		// ---- coroutines ----
-		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
+		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
 		{
 			if (!owner.gameObject.activeInHierarchy)
 			{
 				Debug.LogError("Coroutine couldn't be started because the the game object '" + owner.name + "' is inactive!");
 				return null;
 			}
-			var co = new Coroutine { owner = owner, methodName = methodName };
+			var co = new Coroutine { owner = owner };
 			co.stack.Push(routine);
 			coroutines.Add(co);
 			Advance(co);
@@ -246,39 +241,38 @@ namespace UnityEngine
 				try { more = top.MoveNext(); }
 				catch (Exception e)
 				{
-					Exceptions.Add(e);
 					Console.Error.WriteLine("Exception in coroutine of " + co.owner.GetType().Name + ": " + e);
 					co.done = true;
 					break;
 				}
 				if (!more) { co.stack.Pop(); continue; }
 				object y = top.Current;
-				if (y is IEnumerator nested && !(y is CustomYieldInstruction)) { co.stack.Push(nested); continue; }
-				if (y is WaitForSeconds w) y = new Timer { until = Time.time + w.seconds, scaled = true, source = w };
-				else if (y is WaitForSecondsRealtime r) y = new Timer { until = Time.unscaledTime + r.seconds, source = r };
+				if (y is IEnumerator nested) { co.stack.Push(nested); continue; }
+				if (y is WaitForSeconds w) y = new Timer { until = Time.time + w.seconds };
 				co.waitFor = y;
 				return;
 			}
 			co.done = true;
 		}
 
-		sealed class Timer { public float until; public bool scaled; public object source; }
+		sealed class Timer { public float until; }
 
-		static void ResumeCoroutines(Func<Coroutine, bool> phase)
+		/// <summary>Resumes the coroutines whose wait is over: after Update, or at the frame's end for WaitForEndOfFrame.</summary>
+		static void ResumeCoroutines(bool endOfFrame)
 		{
 			foreach (Coroutine co in coroutines.ToArray())
 			{
 				if (co.done) continue;
 				object w = co.waitFor;
-				bool ready = w is Timer t ? (t.scaled ? Time.time : Time.unscaledTime) >= t.until - 1e-5f && phase(new Coroutine { waitFor = t.source })
-					: phase(co) && (w is Coroutine c ? c.done : w is AsyncOperation a ? a.isDone : w is CustomYieldInstruction cy ? !cy.keepWaiting : true);
+				bool ready = endOfFrame ? w is WaitForEndOfFrame : w is Timer t ? Time.time >= t.until - 1e-5f
+					: w is Coroutine c ? c.done : w is AsyncOperation a ? a.isDone : !(w is WaitForEndOfFrame);
 				if (ready) Advance(co);
 			}
 			coroutines.RemoveAll(c => c.done);
 		}
 
 		// ---- Instantiate: copies the object tree, pointing references inside it at the copies ----
-		internal static Object Instantiate(Object original, Transform parent, bool worldPositionStays, (Vector3 pos, Quaternion rot)? place)
+		internal static Object Instantiate(Object original, Transform parent)
 		{
 			GameObject src = original as GameObject ?? ((Component)original).gameObject;
 			var map = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
@@ -289,8 +283,7 @@ namespace UnityEngine
 				copy = CopyTree(src, map);
 				copy.name = src.name + "(Clone)";
 				foreach (var pair in map.ToArray()) if (pair.Key is Component from) CopyFields(from, (Component)pair.Value, map);
-				if (parent != null) copy.transform.SetParent(parent, worldPositionStays);
-				if (place != null) { copy.transform.position = place.Value.pos; copy.transform.rotation = place.Value.rot; }
+				if (parent != null) copy.transform.SetParent(parent, false);
 			}
 			finally { deferAwake--; }
 			if (deferAwake == 0 && copy.activeInHierarchy) WakeObject(copy);

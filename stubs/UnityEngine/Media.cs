@@ -12,17 +12,12 @@ namespace UnityEngine
 
 	public sealed class ParticleSystem : Component
 	{
-		public bool isPlaying { get; private set; }
-		public void Play() => isPlaying = true;
-		public void Stop() => isPlaying = false;
+		public void Play() { }
 	}
 
 	public sealed class Animator : Behaviour
 	{
 		public float speed = 1f;
-		private int m_State;
-		private float m_NormalizedTime;
-		private readonly HashSet<string> m_Triggers = new HashSet<string>();
 
 		public static int StringToHash(string name)
 		{
@@ -31,13 +26,9 @@ namespace UnityEngine
 			return (int)h;
 		}
 
-		public void Play(int stateNameHash, int layer = -1, float normalizedTime = float.NegativeInfinity)
-		{
-			m_State = stateNameHash;
-			if (!float.IsNegativeInfinity(normalizedTime)) m_NormalizedTime = normalizedTime;
-		}
+		public void Play(int stateNameHash, int layer = -1, float normalizedTime = float.NegativeInfinity) { }
 
-		public void SetTrigger(string name) => m_Triggers.Add(name);
+		public void SetTrigger(string name) { }
 	}
 
 	public sealed class Sprite : Object { }

@@ -19,19 +19,14 @@ namespace UnityEngine
 			return an || bn ? an && bn : ReferenceEquals(a, b);
 		}
 		public static bool operator !=(Object a, Object b) => !(a == b);
-		public static implicit operator bool(Object o) => o != null;
 		public override bool Equals(object o) => o is Object u ? this == u : o is null && m_destroyed;
 		public override int GetHashCode() => System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this);
 		public override string ToString() => name;
 
-		public static T Instantiate<T>(T original) where T : Object => (T)Engine.Instantiate(original, null, false, null);
-		public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Engine.Instantiate(original, parent, false, null);
-		public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object => (T)Engine.Instantiate(original, parent, worldPositionStays, null);
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object => (T)Engine.Instantiate(original, null, false, (position, rotation));
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object => (T)Engine.Instantiate(original, parent, false, (position, rotation));
+		public static T Instantiate<T>(T original) where T : Object => (T)Engine.Instantiate(original, null);
+		public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Engine.Instantiate(original, parent);
 
 		public static void Destroy(Object obj, float t = 0f) { if (obj != null) Engine.destroyQueue.Add((obj, Time.time + t)); }
-		public static void DestroyImmediate(Object obj) { Engine.DestroyNow(obj); }
 		public static void DontDestroyOnLoad(Object target)
 		{
 			GameObject go = target as GameObject ?? (target as Component)?.gameObject;
@@ -61,9 +56,7 @@ namespace UnityEngine
 		public string tag = "Untagged";
 		public int layer;
 		public Transform transform { get; }
-		public GameObject gameObject => this;
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name, params Type[] components)
 		{
 			m_name = name;
@@ -101,24 +94,6 @@ namespace UnityEngine
 		public T GetComponent<T>() => (T)(object)GetComponent(typeof(T));
 		public Component GetComponent(Type type) => m_components.FirstOrDefault(c => type.IsInstanceOfType(c) && !c.m_destroyed);
 		public T[] GetComponents<T>() => m_components.Where(c => c is T && !c.m_destroyed).Cast<T>().ToArray();
-		public T GetComponentInChildren<T>(bool includeInactive = false) => GetComponentsInChildren<T>(includeInactive).FirstOrDefault();
-		public T[] GetComponentsInChildren<T>(bool includeInactive = false)
-		{
-			var list = new List<T>();
-			void Walk(Transform t)
-			{
-				if (!includeInactive && !t.gameObject.activeInHierarchy && !t.gameObject.m_asset) return;
-				list.AddRange(t.gameObject.GetComponents<T>());
-				foreach (Transform c in t.m_children) Walk(c);
-			}
-			Walk(transform);
-			return list.ToArray();
-		}
-		public T GetComponentInParent<T>()
-		{
-			for (Transform t = transform; t != null; t = t.m_parent) { T c = t.gameObject.GetComponent<T>(); if (c != null) return c; }
-			return default;
-		}
 
 		public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
 		{
@@ -132,7 +107,6 @@ namespace UnityEngine
 			}
 			if (!received && options == SendMessageOptions.RequireReceiver) Debug.LogError("SendMessage " + methodName + " has no receiver!");
 		}
-		public void SendMessage(string methodName, SendMessageOptions options) => SendMessage(methodName, null, options);
 
 		public static GameObject Find(string name)
 		{
@@ -148,8 +122,6 @@ namespace UnityEngine
 			return null;
 		}
 		public static GameObject FindWithTag(string tag) => Engine.all.FirstOrDefault(g => g.tag == tag && g.activeInHierarchy);
-		public static GameObject FindGameObjectWithTag(string tag) => FindWithTag(tag);
-		public static GameObject[] FindGameObjectsWithTag(string tag) => Engine.all.Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
 	}
 
 	public class Component : Object
@@ -158,16 +130,10 @@ namespace UnityEngine
 		internal bool m_awoken, m_enabledNotified, m_started;
 		public GameObject gameObject => m_go;
 		public Transform transform => m_go.transform;
-		public string tag { get => m_go.tag; set => m_go.tag = value; }
 		public override string name { get => m_go.name; set => m_go.name = value; }
 		public T GetComponent<T>() => m_go.GetComponent<T>();
-		public Component GetComponent(Type type) => m_go.GetComponent(type);
 		public T[] GetComponents<T>() => m_go.GetComponents<T>();
-		public T GetComponentInChildren<T>(bool includeInactive = false) => m_go.GetComponentInChildren<T>(includeInactive);
-		public T[] GetComponentsInChildren<T>(bool includeInactive = false) => m_go.GetComponentsInChildren<T>(includeInactive);
-		public T GetComponentInParent<T>() => m_go.GetComponentInParent<T>();
 		public bool CompareTag(string t) => m_go.tag == t;
-		public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) => m_go.SendMessage(methodName, value, options);
 	}
 
 	public class Behaviour : Component
@@ -183,47 +149,28 @@ namespace UnityEngine
 				if (m_go != null && m_go.activeInHierarchy && m_awoken) Engine.NotifyEnabled(this, value);
 			}
 		}
-		public bool isActiveAndEnabled => m_enabled && m_go.activeInHierarchy;
 	}
 
 	public class MonoBehaviour : Behaviour
 	{
-		public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine, null);
+		public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
 		public Coroutine StartCoroutine(string methodName, object value = null)
 		{
 			MethodInfo m = Engine.FindMethod(GetType(), methodName, value == null ? -1 : 1);
 			object[] args = m.GetParameters().Length == 1 ? new[] { value } : null;
-			return Engine.StartCoroutine(this, (IEnumerator)m.Invoke(this, args), methodName);
+			return Engine.StartCoroutine(this, (IEnumerator)m.Invoke(this, args));
 		}
-		public void StopCoroutine(Coroutine routine) { if (routine != null) routine.done = true; }
-		public void StopCoroutine(IEnumerator routine) { foreach (Coroutine c in Engine.coroutines) if (c.owner == this && c.stack.Contains(routine)) c.done = true; }
-		public void StopCoroutine(string methodName) { foreach (Coroutine c in Engine.coroutines) if (c.owner == this && c.methodName == methodName) c.done = true; }
-		public void StopAllCoroutines() { foreach (Coroutine c in Engine.coroutines) if (c.owner == this) c.done = true; }
 		public void Invoke(string methodName, float time) { Engine.invokes.Add((this, methodName, Time.time + time)); }
-		public void CancelInvoke() { Engine.invokes.RemoveAll(i => i.owner == this); }
-		public void CancelInvoke(string methodName) { Engine.invokes.RemoveAll(i => i.owner == this && i.method == methodName); }
-		public bool IsInvoking(string methodName) => Engine.invokes.Exists(i => i.owner == this && i.method == methodName);
-		public static void print(object message) => Debug.Log(message);
 	}
 
 	public class YieldInstruction { }
 	public sealed class Coroutine : YieldInstruction
 	{
 		internal MonoBehaviour owner;
-		internal string methodName;
 		internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
 		internal object waitFor;
 		internal bool done;
 	}
 	public sealed class WaitForSeconds : YieldInstruction { internal float seconds; public WaitForSeconds(float seconds) { this.seconds = seconds; } }
-	public sealed class WaitForSecondsRealtime : YieldInstruction { internal float seconds; public WaitForSecondsRealtime(float time) { seconds = time; } }
 	public sealed class WaitForEndOfFrame : YieldInstruction { }
-	public sealed class WaitForFixedUpdate : YieldInstruction { }
-	public abstract class CustomYieldInstruction : IEnumerator
-	{
-		public abstract bool keepWaiting { get; }
-		public object Current => null;
-		public bool MoveNext() => keepWaiting;
-		public void Reset() { }
-	}
 }

@@ -8,7 +8,6 @@ namespace UnityEngine
 	public class Collider2D : Behaviour
 	{
 		public Vector2 offset;
-		public bool isTrigger;
 		internal virtual (Vector2 min, Vector2 max, bool circle) Shape() => (transform.TransformPoint(offset), transform.TransformPoint(offset), false);
 	}
 
@@ -34,13 +33,11 @@ namespace UnityEngine
 		}
 	}
 
-	public enum ForceMode2D { Force, Impulse }
-
 	public class Rigidbody2D : Component
 	{
 		public Vector2 velocity;
 		public float gravityScale = 1f, mass = 1f;
-		public void AddForce(Vector2 force, ForceMode2D mode = ForceMode2D.Force) => velocity += force / mass * (mode == ForceMode2D.Force ? Time.fixedDeltaTime : 1f);
+		public void AddForce(Vector2 force) => velocity += force / mass * Time.fixedDeltaTime;
 	}
 
 	public static class Physics2D

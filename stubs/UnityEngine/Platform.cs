@@ -17,8 +17,8 @@ namespace UnityEngine
 		internal static void Reset() { deltaTime = unscaledDeltaTime = time = unscaledTime = fixedAccumulator = 0; timeScale = 1; fixedDeltaTime = 0.02f; frameCount = 0; }
 	}
 
-	public enum RuntimePlatform { OSXEditor, OSXPlayer, WindowsPlayer, WindowsEditor, IPhonePlayer, Android, LinuxPlayer, WSAPlayerX86, WSAPlayerX64, WSAPlayerARM }
-	public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
+	public enum RuntimePlatform { IPhonePlayer, Android, WSAPlayerX64, WSAPlayerARM }
+	public enum NetworkReachability { NotReachable, ReachableViaLocalAreaNetwork }
 
 	public static class Application
 	{
@@ -41,13 +41,12 @@ namespace UnityEngine
 		public static int width = 640, height = 1136;
 	}
 
-	public enum KeyCode { None = 0, Escape = 27, Space = 32 }
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum KeyCode { Escape = 27 }
+	public enum TouchPhase { Began, Moved, Stationary, Ended }
 	public struct Touch
 	{
 		public TouchPhase phase;
 		public Vector2 position, deltaPosition;
-		public int fingerId;
 	}
 
 	public static class Input
@@ -104,21 +103,14 @@ namespace UnityEngine
 		internal static void Reload() => data = null;
 		static void Set(string key, JsonNode v) { Data[key] = v; Save(); }
 		public static void Save() => System.IO.File.WriteAllText(File, Data.ToJsonString());
-		public static bool HasKey(string key) => Data.ContainsKey(key);
-		public static void DeleteKey(string key) { Data.Remove(key); Save(); }
 		public static void DeleteAll() { Data.Clear(); Save(); }
 		public static int GetInt(string key, int defaultValue = 0) => Data[key] is JsonNode n ? n.GetValue<int>() : defaultValue;
-		public static float GetFloat(string key, float defaultValue = 0) => Data[key] is JsonNode n ? n.GetValue<float>() : defaultValue;
 		public static string GetString(string key, string defaultValue = "") => Data[key] is JsonNode n ? n.GetValue<string>() : defaultValue;
 		public static void SetInt(string key, int value) => Set(key, value);
-		public static void SetFloat(string key, float value) => Set(key, value);
 		public static void SetString(string key, string value) => Set(key, value);
 	}
 
-	public class ScriptableObject : Object
-	{
-		public static T CreateInstance<T>() where T : ScriptableObject => Activator.CreateInstance<T>();
-	}
+	public class ScriptableObject : Object { }
 
 	public static class Resources
 	{

@@ -2,7 +2,6 @@
 // object not kept by DontDestroyOnLoad and builds the named scene at the end of the frame.
 using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace UnityEngine
 {
@@ -18,14 +17,12 @@ namespace UnityEngine
 namespace UnityEngine.SceneManagement
 {
 	public struct Scene { public string name; }
-	public enum LoadSceneMode { Single, Additive }
 
 	public static class SceneManager
 	{
 		static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>();
 		static readonly List<AsyncOperation> loading = new List<AsyncOperation>();
 		static Scene active;
-		public static event Action<Scene, LoadSceneMode> sceneLoaded;
 
 		/// <summary>Host: how the named scene is built (what Unity reads from the scene file).</summary>
 		public static void Register(string name, Action build) => builders[name] = build;
@@ -62,7 +59,6 @@ namespace UnityEngine.SceneManagement
 			active = new Scene { name = name };
 			Console.WriteLine("[scene] " + name);
 			Engine.Build(build);
-			sceneLoaded?.Invoke(active, LoadSceneMode.Single);
 		}
 	}
 }

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum Space { World, Self }
-
 	public class Transform : Component, IEnumerable
 	{
 		internal Transform m_parent;
@@ -30,11 +28,7 @@ namespace UnityEngine
 			get => m_parent == null ? localRotation : m_parent.rotation * localRotation;
 			set => localRotation = m_parent == null ? value : Quaternion.Inverse(m_parent.rotation) * value;
 		}
-		public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
-		public Vector3 localEulerAngles { get => localRotation.eulerAngles; set => localRotation = Quaternion.Euler(value); }
 		public Vector3 lossyScale => m_parent == null ? localScale : Vector3.Scale(m_parent.lossyScale, localScale);
-		public Vector3 up => rotation * Vector3.up;
-		public Vector3 right => rotation * Vector3.right;
 
 		public Vector3 TransformPoint(Vector3 p)
 		{
@@ -48,7 +42,6 @@ namespace UnityEngine
 		}
 		static float Div(float a, float b) => b == 0f ? 0f : a / b;
 
-		public void SetParent(Transform p) => SetParent(p, true);
 		public void SetParent(Transform p, bool worldPositionStays)
 		{
 			Vector3 pos = position, scale = lossyScale;
@@ -78,16 +71,10 @@ namespace UnityEngine
 			}
 			return t;
 		}
-		public void Translate(Vector3 translation, Space relativeTo = Space.Self) => position += relativeTo == Space.Self ? rotation * translation : translation;
+		public void Translate(Vector3 translation) => position += rotation * translation;
 		public void Translate(float x, float y, float z) => Translate(new Vector3(x, y, z));
 		public void SetAsLastSibling() { if (m_parent != null) { m_parent.m_children.Remove(this); m_parent.m_children.Add(this); } }
-		public void SetAsFirstSibling() { if (m_parent != null) { m_parent.m_children.Remove(this); m_parent.m_children.Insert(0, this); } }
-		public int GetSiblingIndex() => m_parent == null ? 0 : m_parent.m_children.IndexOf(this);
 	}
 
-	public class RectTransform : Transform
-	{
-		public Vector2 sizeDelta = new Vector2(100, 100);
-		public Vector2 anchoredPosition { get => localPosition; set => localPosition = new Vector3(value.x, value.y, localPosition.z); }
-	}
+	public class RectTransform : Transform { }
 }
