@@ -51,17 +51,19 @@ namespace Host
 			if (w.Length == 0) return;
 			switch (w[0])
 			{
-				case "wait": Engine.Run(float.Parse(w[1], System.Globalization.CultureInfo.InvariantCulture)); break;
+				case "wait": Engine.Run(Number(w[1])); break;
 				case "click": Click(w[1]); break;
 				case "down": Pointer(w[1], EventTriggerType.PointerDown); break;
 				case "up": Pointer(w[1], EventTriggerType.PointerUp); break;
-				case "drag": Drag(w[1], float.Parse(w[2], System.Globalization.CultureInfo.InvariantCulture), float.Parse(w[3], System.Globalization.CultureInfo.InvariantCulture)); break;
+				case "drag": Drag(w[1], Number(w[2]), Number(w[3])); break;
 				case "back": Input.PressKey(KeyCode.Escape); Engine.Step(); break;
 				case "screen": Console.Write(Screen()); break;
 				case "resume": Resume(); break;
 				default: throw new ArgumentException("unknown command: " + w[0]);
 			}
 		}
+
+		static float Number(string s) => float.Parse(s, System.Globalization.CultureInfo.InvariantCulture);
 
 		public static GameObject Find(string name) => GameObject.Find(name) ?? throw new ArgumentException("no active object " + name);
 
