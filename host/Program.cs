@@ -9,114 +9,114 @@ using UnityEngine.UI;
 
 namespace Host
 {
-	public static class Program
-	{
-		public static int Main(string[] args)
-		{
-			string data = null, scene = "TitleScene";
-			for (int i = 0; i + 1 < args.Length; i += 2)
-			{
-				if (args[i] == "--data") data = args[i + 1];
-				else if (args[i] == "--scene") scene = args[i + 1];
-				else if (args[i] == "--platform") Application.platform = Enum.Parse<RuntimePlatform>(args[i + 1]);
-			}
-			Start(data ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "game-data"), scene);
-			string line;
-			while ((line = Console.ReadLine()) != null)
-			{
-				if (line.Trim() == "quit") break;
-				try { Command(line); }
-				catch (Exception e) { Console.WriteLine("[host] " + e.Message); }
-			}
-			return 0;
-		}
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            string data = null, scene = "TitleScene";
+            for (int i = 0; i + 1 < args.Length; i += 2)
+            {
+                if (args[i] == "--data") data = args[i + 1];
+                else if (args[i] == "--scene") scene = args[i + 1];
+                else if (args[i] == "--platform") Application.platform = Enum.Parse<RuntimePlatform>(args[i + 1]);
+            }
+            Start(data ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "game-data"), scene);
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                if (line.Trim() == "quit") break;
+                try { Command(line); }
+                catch (Exception e) { Console.WriteLine("[host] " + e.Message); }
+            }
+            return 0;
+        }
 
-		/// <summary>Resets the engine, points the save folder at data and loads the first scene, as a launch does.</summary>
-		public static void Start(string data, string scene = "TitleScene")
-		{
-			Engine.Reset();
-			Directory.CreateDirectory(data);
-			Application.persistentDataPath = data;
-			// Nothing leaves this machine: the shop's web clock request goes to a closed local port and
-			// falls back to the device clock.
-			System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:9");
-			Scenes.Register();
-			SceneManager.Load(scene);
-			Engine.Step();
-		}
+        /// <summary>Resets the engine, points the save folder at data and loads the first scene, as a launch does.</summary>
+        public static void Start(string data, string scene = "TitleScene")
+        {
+            Engine.Reset();
+            Directory.CreateDirectory(data);
+            Application.persistentDataPath = data;
+            // Nothing leaves this machine: the shop's web clock request goes to a closed local port and
+            // falls back to the device clock.
+            System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:9");
+            Scenes.Register();
+            SceneManager.Load(scene);
+            Engine.Step();
+        }
 
-		public static void Command(string line)
-		{
-			string[] w = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
-			if (w.Length == 0) return;
-			switch (w[0])
-			{
-				case "wait": Engine.Run(Number(w[1])); break;
-				case "click": Click(w[1]); break;
-				case "down": Pointer(w[1], EventTriggerType.PointerDown); break;
-				case "up": Pointer(w[1], EventTriggerType.PointerUp); break;
-				case "drag": Drag(w[1], Number(w[2]), Number(w[3])); break;
-				case "back": Input.PressKey(KeyCode.Escape); Engine.Step(); break;
-				case "screen": Console.Write(Screen()); break;
-				case "resume": Resume(); break;
-				default: throw new ArgumentException("unknown command: " + w[0]);
-			}
-		}
+        public static void Command(string line)
+        {
+            string[] w = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+            if (w.Length == 0) return;
+            switch (w[0])
+            {
+                case "wait": Engine.Run(Number(w[1])); break;
+                case "click": Click(w[1]); break;
+                case "down": Pointer(w[1], EventTriggerType.PointerDown); break;
+                case "up": Pointer(w[1], EventTriggerType.PointerUp); break;
+                case "drag": Drag(w[1], Number(w[2]), Number(w[3])); break;
+                case "back": Input.PressKey(KeyCode.Escape); Engine.Step(); break;
+                case "screen": Console.Write(Screen()); break;
+                case "resume": Resume(); break;
+                default: throw new ArgumentException("unknown command: " + w[0]);
+            }
+        }
 
-		static float Number(string s) => float.Parse(s, System.Globalization.CultureInfo.InvariantCulture);
+        static float Number(string s) => float.Parse(s, System.Globalization.CultureInfo.InvariantCulture);
 
-		public static GameObject Find(string name) => GameObject.Find(name) ?? throw new ArgumentException("no active object " + name);
+        public static GameObject Find(string name) => GameObject.Find(name) ?? throw new ArgumentException("no active object " + name);
 
-		/// <summary>Presses the object's button as a tap on it would.</summary>
-		public static void Click(string name)
-		{
-			Button b = Find(name).GetComponent<Button>() ?? throw new ArgumentException(name + " has no button");
-			if (!b.interactable || !b.enabled) throw new ArgumentException(name + " is not interactable");
-			b.onClick.Invoke();
-			Engine.Step();
-		}
+        /// <summary>Presses the object's button as a tap on it would.</summary>
+        public static void Click(string name)
+        {
+            Button b = Find(name).GetComponent<Button>() ?? throw new ArgumentException(name + " has no button");
+            if (!b.interactable || !b.enabled) throw new ArgumentException(name + " is not interactable");
+            b.onClick.Invoke();
+            Engine.Step();
+        }
 
-		static void Pointer(string name, EventTriggerType type)
-		{
-			GameObject go = Find(name);
-			Input.SetPointer(type == EventTriggerType.PointerDown, go.transform.position);
-			foreach (EventTrigger t in go.GetComponents<EventTrigger>())
-				foreach (EventTrigger.Entry e in t.triggers.Where(e => e.eventID == type).ToArray())
-					e.callback.Invoke(new BaseEventData(null));
-			Engine.Step();
-		}
+        static void Pointer(string name, EventTriggerType type)
+        {
+            GameObject go = Find(name);
+            Input.SetPointer(type == EventTriggerType.PointerDown, go.transform.position);
+            foreach (EventTrigger t in go.GetComponents<EventTrigger>())
+                foreach (EventTrigger.Entry e in t.triggers.Where(e => e.eventID == type).ToArray())
+                    e.callback.Invoke(new BaseEventData(null));
+            Engine.Step();
+        }
 
-		static void Drag(string name, float dx, float dy)
-		{
-			GameObject go = Find(name);
-			go.SendMessage("Drag", new Vector2(dx, dy), SendMessageOptions.DontRequireReceiver);
-			Engine.Step();
-		}
+        static void Drag(string name, float dx, float dy)
+        {
+            GameObject go = Find(name);
+            go.SendMessage("Drag", new Vector2(dx, dy), SendMessageOptions.DontRequireReceiver);
+            Engine.Step();
+        }
 
-		/// <summary>The player comes back to the app (from a link, the store or another app), as Unity tells each script.</summary>
-		public static void Resume()
-		{
-			foreach (GameObject go in Engine.Objects.Where(g => g.activeInHierarchy))
-			{
-				go.SendMessage("OnApplicationPause", false, SendMessageOptions.DontRequireReceiver);
-				go.SendMessage("OnApplicationFocus", true, SendMessageOptions.DontRequireReceiver);
-			}
-			Engine.Step();
-		}
+        /// <summary>The player comes back to the app (from a link, the store or another app), as Unity tells each script.</summary>
+        public static void Resume()
+        {
+            foreach (GameObject go in Engine.Objects.Where(g => g.activeInHierarchy))
+            {
+                go.SendMessage("OnApplicationPause", false, SendMessageOptions.DontRequireReceiver);
+                go.SendMessage("OnApplicationFocus", true, SendMessageOptions.DontRequireReceiver);
+            }
+            Engine.Step();
+        }
 
-		/// <summary>The active texts, by object path.</summary>
-		public static string Screen()
-		{
-			var sb = new System.Text.StringBuilder();
-			foreach (GameObject go in Engine.Objects.Where(g => g.activeInHierarchy))
-			{
-				string text = go.GetComponent<Text>() is Text t && t.enabled ? t.text
-					: go.GetComponent<TMPro.TextMeshProUGUI>() is TMPro.TextMeshProUGUI m && m.enabled ? m.text : null;
-				if (!string.IsNullOrEmpty(text)) sb.Append(ObjectPath(go.transform)).Append(": ").AppendLine(text.Replace("\n", " / "));
-			}
-			return sb.ToString();
-		}
+        /// <summary>The active texts, by object path.</summary>
+        public static string Screen()
+        {
+            var sb = new System.Text.StringBuilder();
+            foreach (GameObject go in Engine.Objects.Where(g => g.activeInHierarchy))
+            {
+                string text = go.GetComponent<Text>() is Text t && t.enabled ? t.text
+                    : go.GetComponent<TMPro.TextMeshProUGUI>() is TMPro.TextMeshProUGUI m && m.enabled ? m.text : null;
+                if (!string.IsNullOrEmpty(text)) sb.Append(ObjectPath(go.transform)).Append(": ").AppendLine(text.Replace("\n", " / "));
+            }
+            return sb.ToString();
+        }
 
-		public static string ObjectPath(Transform t) => t.parent == null ? t.name : ObjectPath(t.parent) + "/" + t.name;
-	}
+        public static string ObjectPath(Transform t) => t.parent == null ? t.name : ObjectPath(t.parent) + "/" + t.name;
+    }
 }

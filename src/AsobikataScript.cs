@@ -6,27 +6,27 @@ using UnityEngine;
 /// </summary>
 public class AsobikataScript : MonoBehaviour
 {
-	private Action<bool> ParentCallBack;
-	private bool ButtonTouchFlg;
+    private Action<bool> ParentCallBack;
+    private bool ButtonTouchFlg;
 
-	public void SetCallBackFunc(Action<bool> callBack)
-	{
-		ParentCallBack = callBack;
-	}
+    public void SetCallBackFunc(Action<bool> callBack)
+    {
+        ParentCallBack = callBack;
+    }
 
-	public void CloseButtonOn()
-	{
-		if (ButtonTouchFlg)
-		{
-			return;
-		}
-		ButtonTouchFlg = true;
+    public void CloseButtonOn()
+    {
+        if (ButtonTouchFlg)
+        {
+            return;
+        }
+        ButtonTouchFlg = true;
 
-		if (ParentCallBack != null)
-		{
-			ParentCallBack(true);
-		}
+        if (ParentCallBack != null)
+        {
+            ParentCallBack(true);
+        }
 
-		Destroy(gameObject);
-	}
+        Destroy(gameObject);
+    }
 }

@@ -7,49 +7,49 @@ using UnityEngine;
 /// </summary>
 public class PoolScript : MonoBehaviour
 {
-	private GameObject PrefabObj;
-	private int MaxCount;
-	private List<GameObject> PoolList = new List<GameObject>();
+    private GameObject PrefabObj;
+    private int MaxCount;
+    private List<GameObject> PoolList = new List<GameObject>();
 
-	// The callers' last argument is not used by this pool.
-	public static PoolScript GetObjectPool(GameObject prefab, int max_count, int init_count, int n)
-	{
-		GameObject obj = new GameObject("Pool_" + prefab.name);
-		PoolScript pool = obj.AddComponent<PoolScript>();
-		pool.PrefabObj = prefab;
-		pool.MaxCount = max_count;
+    // The callers' last argument is not used by this pool.
+    public static PoolScript GetObjectPool(GameObject prefab, int max_count, int init_count, int n)
+    {
+        GameObject obj = new GameObject("Pool_" + prefab.name);
+        PoolScript pool = obj.AddComponent<PoolScript>();
+        pool.PrefabObj = prefab;
+        pool.MaxCount = max_count;
 
-		for (int i = 0; i < init_count; i++)
-		{
-			pool.CreateInstance().SetActive(false);
-		}
+        for (int i = 0; i < init_count; i++)
+        {
+            pool.CreateInstance().SetActive(false);
+        }
 
-		return pool;
-	}
+        return pool;
+    }
 
-	public GameObject GetInstance()
-	{
-		foreach (GameObject obj in PoolList)
-		{
-			if (!obj.activeSelf)
-			{
-				obj.SetActive(true);
-				return obj;
-			}
-		}
+    public GameObject GetInstance()
+    {
+        foreach (GameObject obj in PoolList)
+        {
+            if (!obj.activeSelf)
+            {
+                obj.SetActive(true);
+                return obj;
+            }
+        }
 
-		if (PoolList.Count < MaxCount)
-		{
-			return CreateInstance();
-		}
+        if (PoolList.Count < MaxCount)
+        {
+            return CreateInstance();
+        }
 
-		return null;
-	}
+        return null;
+    }
 
-	GameObject CreateInstance()
-	{
-		GameObject obj = Instantiate(PrefabObj, transform);
-		PoolList.Add(obj);
-		return obj;
-	}
+    GameObject CreateInstance()
+    {
+        GameObject obj = Instantiate(PrefabObj, transform);
+        PoolList.Add(obj);
+        return obj;
+    }
 }

@@ -6,22 +6,22 @@ using UnityEngine;
 /// </summary>
 public class SingletonMonoBehaviour<T> : MonoBehaviour where T : MonoBehaviour
 {
-	private static T instance;
+    private static T instance;
 
-	public static T Instance
-	{
-		get
-		{
-			if (instance == null)
-			{
-				instance = (T)FindObjectOfType(typeof(T));
-				if (instance == null)
-				{
-					Debug.LogError(typeof(T) + "is nothing");
-				}
-			}
+    public static T Instance
+    {
+        get
+        {
+            if (instance == null)
+            {
+                instance = (T)FindObjectOfType(typeof(T));
+                if (instance == null)
+                {
+                    Debug.LogError(typeof(T) + "is nothing");
+                }
+            }
 
-			return instance;
-		}
-	}
+            return instance;
+        }
+    }
 }

@@ -9,41 +9,41 @@ using Xunit;
 /// <summary>Each test plays in its own save folder, with the engine reset and the output captured.</summary>
 public abstract class GameTest : IDisposable
 {
-	protected readonly string Data = Directory.CreateTempSubdirectory("game-test").FullName;
-	protected readonly StringWriter Out = new StringWriter();
-	readonly TextWriter console = Console.Out;
+    protected readonly string Data = Directory.CreateTempSubdirectory("game-test").FullName;
+    protected readonly StringWriter Out = new StringWriter();
+    readonly TextWriter console = Console.Out;
 
-	protected GameTest()
-	{
-		Console.SetOut(Out);
-		Application.platform = RuntimePlatform.Android;
-		Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
-		com.norriria.gameworks.GameIAPManager.TestPaid = false;
-	}
+    protected GameTest()
+    {
+        Console.SetOut(Out);
+        Application.platform = RuntimePlatform.Android;
+        Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+        com.norriria.gameworks.GameIAPManager.TestPaid = false;
+    }
 
-	/// <summary>Starts the game as a launch does, on the title unless another scene is named.</summary>
-	protected void Launch(string scene = "TitleScene") => Program.Start(Data, scene);
+    /// <summary>Starts the game as a launch does, on the title unless another scene is named.</summary>
+    protected void Launch(string scene = "TitleScene") => Program.Start(Data, scene);
 
-	/// <summary>Runs the player's typed commands.</summary>
-	protected void Do(params string[] commands) { foreach (string c in commands) Program.Command(c); }
+    /// <summary>Runs the player's typed commands.</summary>
+    protected void Do(params string[] commands) { foreach (string c in commands) Program.Command(c); }
 
-	protected string Screen => Program.Screen();
-	protected static PlayerDataManagerScript Player => SingletonMonoBehaviour<PlayerDataManagerScript>.Instance;
-	protected static GameObject Find(string name) => GameObject.Find(name);
+    protected string Screen => Program.Screen();
+    protected static PlayerDataManagerScript Player => SingletonMonoBehaviour<PlayerDataManagerScript>.Instance;
+    protected static GameObject Find(string name) => GameObject.Find(name);
 
-	/// <summary>Writes a save as if earlier plays had made it: a launch creates it, change edits it.</summary>
-	protected void Saved(Action<GameDataClass> change)
-	{
-		Launch();
-		change(Player.GameData);
-		Player.SaveData();
-		Engine.Reset();
-	}
+    /// <summary>Writes a save as if earlier plays had made it: a launch creates it, change edits it.</summary>
+    protected void Saved(Action<GameDataClass> change)
+    {
+        Launch();
+        change(Player.GameData);
+        Player.SaveData();
+        Engine.Reset();
+    }
 
-	public void Dispose()
-	{
-		Engine.Reset();
-		Console.SetOut(console);
-		Directory.Delete(Data, true);
-	}
+    public void Dispose()
+    {
+        Engine.Reset();
+        Console.SetOut(console);
+        Directory.Delete(Data, true);
+    }
 }

@@ -6,174 +6,174 @@ using Xunit;
 
 public class TitleTests : GameTest
 {
-	const string Settings = "DialogCanvas/SettingDialog2(Clone)";
+    const string Settings = "DialogCanvas/SettingDialog2(Clone)";
 
-	TitleManagerScript Title => Find("TitleManager").GetComponent<TitleManagerScript>();
+    TitleManagerScript Title => Find("TitleManager").GetComponent<TitleManagerScript>();
 
-	void Open() { Launch(); Do("wait 2"); }
+    void Open() { Launch(); Do("wait 2"); }
 
-	[Fact]
-	public void StartCreatesSavePlaysOpeningAndFadeUnlocksButtons()
-	{
-		Launch();
-		Assert.True(Title.ButtonLock);
-		Assert.True(File.Exists(Path.Combine(Data, "GameData.json")));
-		Assert.Equal(0, Player.GameData.TutorialSt);
-		Do("wait 2");
-		Assert.False(Title.ButtonLock);
-		Assert.Null(Find("FadeCanvas"));
-		Assert.Contains("[sound] BGM_OPENING", Out.ToString());
-	}
+    [Fact]
+    public void StartCreatesSavePlaysOpeningAndFadeUnlocksButtons()
+    {
+        Launch();
+        Assert.True(Title.ButtonLock);
+        Assert.True(File.Exists(Path.Combine(Data, "GameData.json")));
+        Assert.Equal(0, Player.GameData.TutorialSt);
+        Do("wait 2");
+        Assert.False(Title.ButtonLock);
+        Assert.Null(Find("FadeCanvas"));
+        Assert.Contains("[sound] BGM_OPENING", Out.ToString());
+    }
 
-	[Fact]
-	public void ButtonsDoNothingWhileTheFadeRuns()
-	{
-		Launch();
-		Do("click Menu/MenuButton");
-		Assert.Null(Find(Settings));
-	}
+    [Fact]
+    public void ButtonsDoNothingWhileTheFadeRuns()
+    {
+        Launch();
+        Do("click Menu/MenuButton");
+        Assert.Null(Find(Settings));
+    }
 
-	[Fact]
-	public void SoundChoiceInSettingsSurvivesRestartAndLinksOpen()
-	{
-		Open();
-		Do("click Menu/MenuButton", "wait 0.5");
-		Assert.True(Title.ButtonLock);
-		Assert.Contains(Settings + "/SoundLabel: 关闭声音", Screen);
-		Do("click " + Settings + "/SoundButton");
-		Assert.Contains(Settings + "/SoundLabel: 开启声音", Screen);
-		Do("click " + Settings + "/TwitterButton", "click " + Settings + "/HttpJumpButton");
-		Assert.Contains("[url] https://weibo.com/", Out.ToString());
-		Assert.Contains("[url] http://www.publisher.example/static/PrivacyPolicy.html", Out.ToString());
-		Do("click " + Settings + "/CloseButton", "wait 0.5");
-		Assert.False(Title.ButtonLock);
+    [Fact]
+    public void SoundChoiceInSettingsSurvivesRestartAndLinksOpen()
+    {
+        Open();
+        Do("click Menu/MenuButton", "wait 0.5");
+        Assert.True(Title.ButtonLock);
+        Assert.Contains(Settings + "/SoundLabel: 关闭声音", Screen);
+        Do("click " + Settings + "/SoundButton");
+        Assert.Contains(Settings + "/SoundLabel: 开启声音", Screen);
+        Do("click " + Settings + "/TwitterButton", "click " + Settings + "/HttpJumpButton");
+        Assert.Contains("[url] https://weibo.com/", Out.ToString());
+        Assert.Contains("[url] http://www.publisher.example/static/PrivacyPolicy.html", Out.ToString());
+        Do("click " + Settings + "/CloseButton", "wait 0.5");
+        Assert.False(Title.ButtonLock);
 
-		Open();
-		Assert.True(SingletonMonoBehaviour<SoundManager>.Instance.volume.Mute);
-		Do("click Menu/MenuButton", "wait 0.5");
-		Assert.Contains(Settings + "/SoundLabel: 开启声音", Screen);
-	}
+        Open();
+        Assert.True(SingletonMonoBehaviour<SoundManager>.Instance.volume.Mute);
+        Do("click Menu/MenuButton", "wait 0.5");
+        Assert.Contains(Settings + "/SoundLabel: 开启声音", Screen);
+    }
 
-	[Fact]
-	public void StoryListIsEmptyForANewPlayer()
-	{
-		Open();
-		Do("click Menu/MenuButton", "click " + Settings + "/KaisouButton", "wait 0.5");
-		Assert.NotNull(Find("DialogCanvas/StorySelect(Clone)/NonStoryText"));
-		Assert.Equal(0, Find("DialogCanvas/StorySelect(Clone)/Content").transform.childCount);
-		Do("click DialogCanvas/StorySelect(Clone)/CloseButton", "wait 0.5");
-		Assert.NotNull(Find(Settings));
-	}
+    [Fact]
+    public void StoryListIsEmptyForANewPlayer()
+    {
+        Open();
+        Do("click Menu/MenuButton", "click " + Settings + "/KaisouButton", "wait 0.5");
+        Assert.NotNull(Find("DialogCanvas/StorySelect(Clone)/NonStoryText"));
+        Assert.Equal(0, Find("DialogCanvas/StorySelect(Clone)/Content").transform.childCount);
+        Do("click DialogCanvas/StorySelect(Clone)/CloseButton", "wait 0.5");
+        Assert.NotNull(Find(Settings));
+    }
 
-	[Fact]
-	public void StoryViewerTypesTapsSkipsNextAndCloses()
-	{
-		Saved(g => g.StageClearNo = 2);
-		Open();
-		Do("click Menu/MenuButton", "click " + Settings + "/KaisouButton", "wait 0.5");
-		var bars = Find("DialogCanvas/StorySelect(Clone)/Content").transform;
-		Assert.Equal(3, bars.childCount);
-		Assert.Null(Find("DialogCanvas/StorySelect(Clone)/NonStoryText"));
-		Do("click DialogCanvas/StorySelect(Clone)/Content/StoryBar(Clone)/Button", "wait 0.5");
-		const string view = "DialogCanvas/StoryView(Clone)";
-		var text = Find(view + "/StoryText").GetComponent<TMPro.TextMeshProUGUI>();
-		string page0 = SingletonMonoBehaviour<GTextDataScript>.Instance.GetStory_Text(0, 0);
-		Assert.Contains("<alpha=#00>", text.text);
-		Do("click " + view + "/TouchArea");
-		Assert.Equal(page0, text.text);
-		Assert.NotNull(Find(view + "/TouchLabel"));
-		Do("click " + view + "/TouchArea", "wait 0.1");
-		Assert.NotEqual(page0, text.text);
-		Do("click " + view + "/SkipButton");
-		Assert.Null(Find(view + "/SkipButton"));
-		Do("click " + view + "/NextButton", "wait 0.2", "click " + view + "/SkipButton");
-		Do("click " + view + "/NextButton", "wait 0.2", "click " + view + "/SkipButton");
-		Assert.Null(Find(view + "/NextButton"));
-		Do("click " + view + "/CloseButton", "wait 0.2");
-		Assert.NotNull(Find("DialogCanvas/StorySelect(Clone)"));
-		Do("back", "wait 0.2");
-		Assert.NotNull(Find(Settings));
-	}
+    [Fact]
+    public void StoryViewerTypesTapsSkipsNextAndCloses()
+    {
+        Saved(g => g.StageClearNo = 2);
+        Open();
+        Do("click Menu/MenuButton", "click " + Settings + "/KaisouButton", "wait 0.5");
+        var bars = Find("DialogCanvas/StorySelect(Clone)/Content").transform;
+        Assert.Equal(3, bars.childCount);
+        Assert.Null(Find("DialogCanvas/StorySelect(Clone)/NonStoryText"));
+        Do("click DialogCanvas/StorySelect(Clone)/Content/StoryBar(Clone)/Button", "wait 0.5");
+        const string view = "DialogCanvas/StoryView(Clone)";
+        var text = Find(view + "/StoryText").GetComponent<TMPro.TextMeshProUGUI>();
+        string page0 = SingletonMonoBehaviour<GTextDataScript>.Instance.GetStory_Text(0, 0);
+        Assert.Contains("<alpha=#00>", text.text);
+        Do("click " + view + "/TouchArea");
+        Assert.Equal(page0, text.text);
+        Assert.NotNull(Find(view + "/TouchLabel"));
+        Do("click " + view + "/TouchArea", "wait 0.1");
+        Assert.NotEqual(page0, text.text);
+        Do("click " + view + "/SkipButton");
+        Assert.Null(Find(view + "/SkipButton"));
+        Do("click " + view + "/NextButton", "wait 0.2", "click " + view + "/SkipButton");
+        Do("click " + view + "/NextButton", "wait 0.2", "click " + view + "/SkipButton");
+        Assert.Null(Find(view + "/NextButton"));
+        Do("click " + view + "/CloseButton", "wait 0.2");
+        Assert.NotNull(Find("DialogCanvas/StorySelect(Clone)"));
+        Do("back", "wait 0.2");
+        Assert.NotNull(Find(Settings));
+    }
 
-	[Fact]
-	public void LineDialogOpensItsUrlAndCloseUnlocks()
-	{
-		Open();
-		Do("click Menu/LineButton");
-		Assert.True(Title.ButtonLock);
-		Do("click DialogCanvas/LineDialog(Clone)/TuikaButton");
-		Assert.Contains("[url] https://line.me/R/ti/p/%40sampleaccount", Out.ToString());
-		Do("click DialogCanvas/LineDialog(Clone)/CloseButton", "wait 0.1");
-		Assert.Null(Find("DialogCanvas/LineDialog(Clone)"));
-		Assert.False(Title.ButtonLock);
-	}
+    [Fact]
+    public void LineDialogOpensItsUrlAndCloseUnlocks()
+    {
+        Open();
+        Do("click Menu/LineButton");
+        Assert.True(Title.ButtonLock);
+        Do("click DialogCanvas/LineDialog(Clone)/TuikaButton");
+        Assert.Contains("[url] https://line.me/R/ti/p/%40sampleaccount", Out.ToString());
+        Do("click DialogCanvas/LineDialog(Clone)/CloseButton", "wait 0.1");
+        Assert.Null(Find("DialogCanvas/LineDialog(Clone)"));
+        Assert.False(Title.ButtonLock);
+    }
 
-	[Fact]
-	public void LeaderboardShowsOnIPhoneOnlyAndAsksForSignIn()
-	{
-		Open();
-		Assert.Null(Find("Ranking"));
-		Application.platform = RuntimePlatform.IPhonePlayer;
-		Open();
-		Do("click Ranking/LeaderButton");
-		Assert.Contains("DialogCanvas/OKPopup(Clone)/Setumei: 请前往GameCenter / 进行登录。", Screen);
-		Do("click DialogCanvas/OKPopup(Clone)/Button0", "wait 0.1");
-		Assert.Null(Find("DialogCanvas/OKPopup(Clone)"));
-	}
+    [Fact]
+    public void LeaderboardShowsOnIPhoneOnlyAndAsksForSignIn()
+    {
+        Open();
+        Assert.Null(Find("Ranking"));
+        Application.platform = RuntimePlatform.IPhonePlayer;
+        Open();
+        Do("click Ranking/LeaderButton");
+        Assert.Contains("DialogCanvas/OKPopup(Clone)/Setumei: 请前往GameCenter / 进行登录。", Screen);
+        Do("click DialogCanvas/OKPopup(Clone)/Button0", "wait 0.1");
+        Assert.Null(Find("DialogCanvas/OKPopup(Clone)"));
+    }
 
-	[Fact]
-	public void SpecialButtonOpensTheWebViewWithBundleAndChannel()
-	{
-		Open();
-		Do("click Menu/SpecialButton");
-		Assert.Contains("SimpleWebview.ShowWebviewInformation " + GameConsts.BUNDLE_ID + " default Android", Out.ToString());
-	}
+    [Fact]
+    public void SpecialButtonOpensTheWebViewWithBundleAndChannel()
+    {
+        Open();
+        Do("click Menu/SpecialButton");
+        Assert.Contains("SimpleWebview.ShowWebviewInformation " + GameConsts.BUNDLE_ID + " default Android", Out.ToString());
+    }
 
-	[Fact]
-	public void BackKeyClosesEachDialogThenQuits()
-	{
-		Open();
-		Do("click Menu/LineButton", "back", "wait 0.1");
-		Assert.Null(Find("DialogCanvas/LineDialog(Clone)"));
-		Do("click Menu/MenuButton", "back", "wait 0.1");
-		Assert.Null(Find(Settings));
-		Assert.DoesNotContain("[quit]", Out.ToString());
-		Do("back");
-		Assert.Contains("[quit] Application.Quit", Out.ToString());
-	}
+    [Fact]
+    public void BackKeyClosesEachDialogThenQuits()
+    {
+        Open();
+        Do("click Menu/LineButton", "back", "wait 0.1");
+        Assert.Null(Find("DialogCanvas/LineDialog(Clone)"));
+        Do("click Menu/MenuButton", "back", "wait 0.1");
+        Assert.Null(Find(Settings));
+        Assert.DoesNotContain("[quit]", Out.ToString());
+        Do("back");
+        Assert.Contains("[quit] Application.Quit", Out.ToString());
+    }
 
-	[Fact]
-	public void RatePromptIsAskedOnLaunchesFourToSeven()
-	{
-		var asked = Enumerable.Range(1, 8).Select(_ =>
-		{
-			Out.GetStringBuilder().Clear();
-			Open();
-			Do("wait 0.5");
-			return Out.ToString().Contains("GameworksAppRate.ShowRateApp");
-		}).ToArray();
-		Assert.Equal(new[] { false, false, false, true, true, true, true, false }, asked);
-	}
+    [Fact]
+    public void RatePromptIsAskedOnLaunchesFourToSeven()
+    {
+        var asked = Enumerable.Range(1, 8).Select(_ =>
+        {
+            Out.GetStringBuilder().Clear();
+            Open();
+            Do("wait 0.5");
+            return Out.ToString().Contains("GameworksAppRate.ShowRateApp");
+        }).ToArray();
+        Assert.Equal(new[] { false, false, false, true, true, true, true, false }, asked);
+    }
 
-	[Fact]
-	public void OfflineLaunchesAreNotCounted()
-	{
-		Application.internetReachability = NetworkReachability.NotReachable;
-		Open();
-		Do("wait 0.5");
-		Assert.Equal(0, PlayerPrefs.GetInt("APPSTART_TIMES"));
-	}
+    [Fact]
+    public void OfflineLaunchesAreNotCounted()
+    {
+        Application.internetReachability = NetworkReachability.NotReachable;
+        Open();
+        Do("wait 0.5");
+        Assert.Equal(0, PlayerPrefs.GetInt("APPSTART_TIMES"));
+    }
 
-	[Fact]
-	public void EveryGameDataFieldSurvivesSaveAndLoad()
-	{
-		var fields = typeof(GameDataClass).GetFields();
-		object Value(System.Type t, int n) => t == typeof(bool) ? true : t == typeof(string) ? "s" + n
-			: t == typeof(List<int>) ? new List<int> { n, 2 } : t == typeof(List<bool>) ? new List<bool> { true, false }
-			: t.IsEnum ? System.Enum.ToObject(t, 1) : System.Convert.ChangeType(n + 1, t);
-		Saved(g => { for (int i = 0; i < fields.Length; i++) fields[i].SetValue(g, Value(fields[i].FieldType, i)); });
-		Launch();
-		for (int i = 0; i < fields.Length; i++)
-			Assert.Equal(System.Text.Json.JsonSerializer.Serialize(Value(fields[i].FieldType, i)), System.Text.Json.JsonSerializer.Serialize(fields[i].GetValue(Player.GameData)));
-	}
+    [Fact]
+    public void EveryGameDataFieldSurvivesSaveAndLoad()
+    {
+        var fields = typeof(GameDataClass).GetFields();
+        object Value(System.Type t, int n) => t == typeof(bool) ? true : t == typeof(string) ? "s" + n
+            : t == typeof(List<int>) ? new List<int> { n, 2 } : t == typeof(List<bool>) ? new List<bool> { true, false }
+            : t.IsEnum ? System.Enum.ToObject(t, 1) : System.Convert.ChangeType(n + 1, t);
+        Saved(g => { for (int i = 0; i < fields.Length; i++) fields[i].SetValue(g, Value(fields[i].FieldType, i)); });
+        Launch();
+        for (int i = 0; i < fields.Length; i++)
+            Assert.Equal(System.Text.Json.JsonSerializer.Serialize(Value(fields[i].FieldType, i)), System.Text.Json.JsonSerializer.Serialize(fields[i].GetValue(Player.GameData)));
+    }
 }

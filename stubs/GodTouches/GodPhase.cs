@@ -1,12 +1,12 @@
 // Stand-in for GodTouches' GodPhase: TouchPhase's numeric values, plus None.
 namespace GodTouches
 {
-	public enum GodPhase
-	{
-		None = -1,
-		Began = 0,
-		Moved = 1,
-		Stationary = 2,
-		Ended = 3,
-	}
+    public enum GodPhase
+    {
+        None = -1,
+        Began = 0,
+        Moved = 1,
+        Stationary = 2,
+        Ended = 3,
+    }
 }

@@ -3,11 +3,11 @@ using UnityEngine.UI;
 
 namespace TMPro
 {
-	public class TMP_Text : Graphic
-	{
-		public string text = "";
-		public float fontSize = 36;
-	}
+    public class TMP_Text : Graphic
+    {
+        public string text = "";
+        public float fontSize = 36;
+    }
 
-	public class TextMeshProUGUI : TMP_Text { }
+    public class TextMeshProUGUI : TMP_Text { }
 }

@@ -5,24 +5,24 @@ using UnityEngine.Events;
 
 namespace UnityEngine.EventSystems
 {
-	public class EventSystem : MonoBehaviour { }
+    public class EventSystem : MonoBehaviour { }
 
-	public class BaseEventData
-	{
-		public BaseEventData(EventSystem eventSystem) { }
-	}
+    public class BaseEventData
+    {
+        public BaseEventData(EventSystem eventSystem) { }
+    }
 
-	public enum EventTriggerType { PointerDown = 2, PointerUp = 3 }
+    public enum EventTriggerType { PointerDown = 2, PointerUp = 3 }
 
-	public class EventTrigger : MonoBehaviour
-	{
-		[Serializable] public class TriggerEvent : UnityEvent<BaseEventData> { }
-		[Serializable] public class Entry
-		{
-			public EventTriggerType eventID;
-			public TriggerEvent callback = new TriggerEvent();
-		}
+    public class EventTrigger : MonoBehaviour
+    {
+        [Serializable] public class TriggerEvent : UnityEvent<BaseEventData> { }
+        [Serializable] public class Entry
+        {
+            public EventTriggerType eventID;
+            public TriggerEvent callback = new TriggerEvent();
+        }
 
-		public List<Entry> triggers = new List<Entry>();
-	}
+        public List<Entry> triggers = new List<Entry>();
+    }
 }

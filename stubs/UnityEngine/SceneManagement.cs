@@ -5,60 +5,60 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public class AsyncOperation : YieldInstruction
-	{
-		public bool isDone { get; internal set; }
-		public float progress { get; internal set; }
-		public bool allowSceneActivation = true;
-		internal string scene;
-	}
+    public class AsyncOperation : YieldInstruction
+    {
+        public bool isDone { get; internal set; }
+        public float progress { get; internal set; }
+        public bool allowSceneActivation = true;
+        internal string scene;
+    }
 }
 
 namespace UnityEngine.SceneManagement
 {
-	public struct Scene { public string name; }
+    public struct Scene { public string name; }
 
-	public static class SceneManager
-	{
-		static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>();
-		static readonly List<AsyncOperation> loading = new List<AsyncOperation>();
-		static Scene active;
+    public static class SceneManager
+    {
+        static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>();
+        static readonly List<AsyncOperation> loading = new List<AsyncOperation>();
+        static Scene active;
 
-		/// <summary>Host: how the named scene is built (what Unity reads from the scene file).</summary>
-		public static void Register(string name, Action build) => builders[name] = build;
-		public static Scene GetActiveScene() => active;
-		public static void LoadScene(string sceneName) => loading.Add(new AsyncOperation { scene = sceneName, progress = 0.9f });
-		public static AsyncOperation LoadSceneAsync(string sceneName)
-		{
-			var op = new AsyncOperation { scene = sceneName };
-			loading.Add(op);
-			return op;
-		}
+        /// <summary>Host: how the named scene is built (what Unity reads from the scene file).</summary>
+        public static void Register(string name, Action build) => builders[name] = build;
+        public static Scene GetActiveScene() => active;
+        public static void LoadScene(string sceneName) => loading.Add(new AsyncOperation { scene = sceneName, progress = 0.9f });
+        public static AsyncOperation LoadSceneAsync(string sceneName)
+        {
+            var op = new AsyncOperation { scene = sceneName };
+            loading.Add(op);
+            return op;
+        }
 
-		internal static void Reset() { loading.Clear(); active = default; }
+        internal static void Reset() { loading.Clear(); active = default; }
 
-		internal static void EndOfFrame()
-		{
-			foreach (AsyncOperation op in loading.ToArray())
-			{
-				if (op.progress < 0.9f) { op.progress = 0.9f; continue; }
-				if (!op.allowSceneActivation) continue;
-				loading.Remove(op);
-				Load(op.scene);
-				op.progress = 1f;
-				op.isDone = true;
-			}
-		}
+        internal static void EndOfFrame()
+        {
+            foreach (AsyncOperation op in loading.ToArray())
+            {
+                if (op.progress < 0.9f) { op.progress = 0.9f; continue; }
+                if (!op.allowSceneActivation) continue;
+                loading.Remove(op);
+                Load(op.scene);
+                op.progress = 1f;
+                op.isDone = true;
+            }
+        }
 
-		/// <summary>Switches to the named scene now; a scene the host has no builder for fails loudly.</summary>
-		public static void Load(string name)
-		{
-			if (!builders.TryGetValue(name, out Action build)) throw new InvalidOperationException("Scene '" + name + "' has no builder in the host");
-			foreach (GameObject go in Engine.all.ToArray())
-				if (go.transform.m_parent == null && !go.m_dontDestroy && !go.m_destroyed) Engine.DestroyNow(go);
-			active = new Scene { name = name };
-			Console.WriteLine("[scene] " + name);
-			Engine.Build(build);
-		}
-	}
+        /// <summary>Switches to the named scene now; a scene the host has no builder for fails loudly.</summary>
+        public static void Load(string name)
+        {
+            if (!builders.TryGetValue(name, out Action build)) throw new InvalidOperationException("Scene '" + name + "' has no builder in the host");
+            foreach (GameObject go in Engine.all.ToArray())
+                if (go.transform.m_parent == null && !go.m_dontDestroy && !go.m_destroyed) Engine.DestroyNow(go);
+            active = new Scene { name = name };
+            Console.WriteLine("[scene] " + name);
+            Engine.Build(build);
+        }
+    }
 }
