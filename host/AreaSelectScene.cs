@@ -16,6 +16,7 @@ namespace Host
 
         static void AreaSelect()
         {
+            Managers();
             var manager = Add<AreaSelectManagerScript>("AreaSelectManager");
             var main = Obj("MainUI");
             Set(manager, "MainUIObj", main);
@@ -33,6 +34,7 @@ namespace Host
             var areas = Add<AreaScrollManager>("AreaScrollManager", parent);
             areas.AreaSelMSc = manager;
             var back = Obj("AreaBack", areas.transform);
+            back.AddComponent<WideScalerScript>();
             areas.AreaBackImage1 = Image("AreaBack1", back.transform);
             areas.AreaBackCG1 = areas.AreaBackImage1.gameObject.AddComponent<CanvasGroup>();
             areas.AreaBackImage2 = Image("AreaBack2", back.transform);

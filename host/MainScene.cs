@@ -89,6 +89,7 @@ namespace Host
 
         public static void Scene()
         {
+            Scenes.Managers();
             var fade = Scenes.Canvases();
             var white = Add<FadeCanvasScript>("WhiteFadeCanvas");
             white.FadeImage = Image("FadeImage", white.transform);
@@ -200,7 +201,7 @@ namespace Host
             }
             var bg = Add<Done_BGScroller>("Haikei");
             bg.scrollSpeed = -0.2f;
-            Image("HaikeiImage", bg.transform);
+            Image("HaikeiImage", bg.transform).gameObject.AddComponent<WideScalerScript>();
         }
 
         static void Trigger(EventTrigger t, EventTriggerType type, UnityEngine.Events.UnityAction action)
@@ -414,7 +415,7 @@ namespace Host
             Set(s, "BackImage", Image("BackImage", s.transform));
             s.BackImageObj = Button("TouchArea", s.transform, s.OnTap).gameObject;
             s.TextMesh = Tmp("StoryText", s.transform);
-            s.TouchLabelObj = Tmp("TouchLabel", s.transform, "TOUCH", false).gameObject;
+            s.TouchLabelObj = Tmp("TouchLabel", s.transform, "TOUCH", false).gameObject.AddComponent<FadeLoopScript>().gameObject;
             s.SkipObj = Button("SkipButton", s.transform, s.SkipButtonOn, "跳过").gameObject;
             Set(s, "OyaObj", Obj("ImageParent", s.transform));
             Set(s, "PreStoryImageObj", Engine.Prefab(() =>

@@ -15,6 +15,7 @@ namespace Host
 
         static void Result()
         {
+            Managers();
             var rm = Add<ResultManagerScript>("ResultManager");
             rm.FadeSc = Canvases();
             var dialogs = GameObject.Find("DialogCanvas");
@@ -25,6 +26,7 @@ namespace Host
             Set(rm, "RightUpObj", Obj("RightUp", header.transform));
 
             rm.AreaBackImage1 = Image("AreaBack", null);
+            rm.AreaBackImage1.gameObject.AddComponent<WideScalerScript>();
             Set(rm, "AreaAtlas", new SpriteAtlas());
 
             var ui = Obj("MainUI");
@@ -208,7 +210,7 @@ namespace Host
                 Set(s, "BackImage", back.GetComponent<Image>());
                 Set(s, "OyaObj", Obj("Images", s.transform));
                 s.TextMesh = Tmp("StoryText", s.transform);
-                s.TouchLabelObj = Tmp("TouchLabel", s.transform, "TOUCH", false).gameObject;
+                s.TouchLabelObj = Tmp("TouchLabel", s.transform, "TOUCH", false).gameObject.AddComponent<FadeLoopScript>().gameObject;
                 s.SkipObj = Button("SkipButton", s.transform, s.SkipButtonOn, "跳过").gameObject;
                 s.SkipObj.SetActive(false);
                 GameObject Step(string name, UnityEngine.Events.UnityAction press, string label)

@@ -46,7 +46,7 @@ namespace Host
         }
 
         /// <summary>The managers kept across scenes; a scene that holds them again gets copies that destroy themselves.</summary>
-        static void Managers()
+        public static void Managers()
         {
             var gm = Add<GameManagerScript>("GameManager");
             gm.NiftySettingObj = Engine.Prefab(() => Add<NCMB.NCMBSettings>("NiftySetting").gameObject);
@@ -126,7 +126,7 @@ namespace Host
             Set(title, "RankingObj", ranking);
             Set(title, "MenuObj", menu);
             Set(title, "StartAnimeRoot", Anime("TitleAnime", null, ("anime_Start", 60, null), ("anime_Loop", 60, null)));
-            Tmp("TouchLabel", null, "TOUCH START");
+            Tmp("TouchLabel", null, "TOUCH START").gameObject.AddComponent<FadeLoopScript>();
         }
 
         /// <summary>The story list (a bar per cleared stage) and the story viewer it opens.</summary>
@@ -137,7 +137,7 @@ namespace Host
                 var v = Add<YomikaesiStoryScript>("StoryView");
                 Button("TouchArea", v.transform, v.OnTap);
                 v.TextMesh = Tmp("StoryText", v.transform);
-                v.TouchLabelObj = Tmp("TouchLabel", v.transform, "TOUCH", false).gameObject;
+                v.TouchLabelObj = Tmp("TouchLabel", v.transform, "TOUCH", false).gameObject.AddComponent<FadeLoopScript>().gameObject;
                 v.SkipObj = Button("SkipButton", v.transform, v.SkipButtonOn, "跳过").gameObject;
                 v.NextButtonObj = Button("NextButton", v.transform, v.NextButtonOn, "下一话").gameObject;
                 v.CloseButtonObj = Button("CloseButton", v.transform, v.CloseButtonOn, "关闭").gameObject;

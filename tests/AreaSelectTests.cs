@@ -24,15 +24,14 @@ public class AreaSelectTests : GameTest
     JsonElement SaveFile => JsonDocument.Parse(File.ReadAllText(Path.Combine(Data, "GameData.json"))).RootElement;
 
     /// <summary>The areas whose cell shows its start mark (the centred one).</summary>
-    static int[] Centred() => Enumerable.Range(0, Find(Cells).transform.childCount)
+    static int[] Centred() => Enumerable.Range(0, Children(Cells).Length)
         .Where(i => Find(Cells + "/AreaCell" + i + "/StartImage").GetComponent<Image>().enabled).ToArray();
 
     /// <summary>The pick-up icons shown (null for a hidden slot) and the background picture on top.</summary>
     static string[] Shown()
     {
         var icons = Enumerable.Range(0, 3).Select(i => Find("MainUI/AreaScrollManager/PickUp/PickUp" + i)?.GetComponent<Image>().sprite.name);
-        Transform back = Find("MainUI/AreaScrollManager/AreaBack").transform;
-        Transform top = back.GetChild(back.childCount - 1);
+        Transform top = Children("MainUI/AreaScrollManager/AreaBack").Last();
         Assert.Equal(1f, top.GetComponent<CanvasGroup>().alpha);
         return icons.Append(top.GetComponent<Image>().sprite.name).ToArray();
     }
@@ -48,7 +47,7 @@ public class AreaSelectTests : GameTest
     {
         Open(7, 1);
         Assert.Contains("[scene] AreaSelectScene", Out.ToString());
-        Assert.Equal(3, Find(Cells).transform.childCount);
+        Assert.Equal(3, Children(Cells).Length);
         Assert.Contains(Cells + "/AreaCell2/Title: 区域3", Screen);
         Assert.Equal(new[] { 1 }, Centred());
         Assert.Equal(AreaLook(1), Shown());
@@ -62,7 +61,7 @@ public class AreaSelectTests : GameTest
         Assert.Equal(new[] { 2 }, Centred());
         Assert.Equal(AreaLook(2), Shown());
         Do("click AreaCell2", "wait 1");
-        Assert.Equal("MainScene", SceneManager.GetActiveScene().name);
+        Assert.Equal("MainScene", Scene);
         Assert.Equal(2, Player.SelectArea);
         Assert.Equal(2, SaveFile.GetProperty("ZenkaiSelectAreaNo").GetInt32());
     }
@@ -72,16 +71,16 @@ public class AreaSelectTests : GameTest
     {
         Open(7, 1);
         Do("click AreaCell0", "click AreaCell2", "wait 1");
-        Assert.Equal("AreaSelectScene", SceneManager.GetActiveScene().name);
+        Assert.Equal("AreaSelectScene", Scene);
         Do("click MainUI/BackButton", "wait 1");
-        Assert.Equal("TitleScene", SceneManager.GetActiveScene().name);
+        Assert.Equal("TitleScene", Scene);
     }
 
     [Fact]
     public void CarouselStopsAt21AreasAndHidesAnEmptyPickUpSlot()
     {
         Open(100, 20);
-        Assert.Equal(21, Find(Cells).transform.childCount);
+        Assert.Equal(21, Children(Cells).Length);
         Assert.Equal(new[] { 20 }, Centred());
         Player.ExAreaData.param[19].PickUpItems[1] = EN_ITEM_KIND.EN_NON_ITEM;
         Do("drag AreaScrollView 128 0", "wait 1");
@@ -176,6 +175,6 @@ public class AreaSelectTests : GameTest
         Assert.Null(Find("Shop"));
         Assert.NotNull(Find("MainUI"));
         Do("back", "wait 1");
-        Assert.Equal("TitleScene", SceneManager.GetActiveScene().name);
+        Assert.Equal("TitleScene", Scene);
     }
 }

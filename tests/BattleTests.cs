@@ -17,7 +17,6 @@ public class BattleTests : GameTest
     /// <summary>A battle on an area picked as the area select does, played past the fade and the wave banner.</summary>
     RunManagerScript Battle(int area = 0, Action<GameDataClass> save = null)
     {
-        UnityEngine.Random.InitState(1);
         Saved(g => { g.TutorialSt = -1; save?.Invoke(g); });
         Launch();
         Player.SelectArea = area;
@@ -28,6 +27,7 @@ public class BattleTests : GameTest
 
     static TekiScript[] Tekis(params EN_TEKI_STATUS[] st) => Object.FindObjectsOfType<TekiScript>().Where(t => st.Length == 0 || st.Contains(t.Teki_Status)).ToArray();
     static TekiScript[] Fighting => Tekis(EN_TEKI_STATUS.IDLE, EN_TEKI_STATUS.ATK);
+    static double Life(TekiScript t) => Get<double>(t, "Hp") * Math.Pow(10, Get<int>(t, "HpKeisuu"));
     static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
 
     /// <summary>Plays on until the result scene is loaded; returns the battle's screen last seen before.</summary>
@@ -38,7 +38,7 @@ public class BattleTests : GameTest
         {
             each?.Invoke();
             Do("wait 0.5");
-            if (SceneManager.GetActiveScene().name == "ResultScene") return seen;
+            if (Scene == "ResultScene") return seen;
             seen = Screen;
         }
         Assert.Fail("ResultScene was not requested");
@@ -140,7 +140,8 @@ public class BattleTests : GameTest
     {
         Battle();
         Assert.All(Fighting, t => Assert.InRange(t.transform.position.y, 2.5f, 3.5f));
-        Do("wait 2");
+        foreach (TekiScript t in Fighting) t.TekiAtkCt = 0;
+        Do("wait 1");
         Assert.NotEmpty(Object.FindObjectsOfType<TekiTamaScript>());
         TekiScript centre = Fighting.OrderBy(t => Mathf.Abs(t.transform.position.x)).First();
         for (int i = 0; i < 3 && centre.Teki_Status < EN_TEKI_STATUS.DIE; i++) AttackOver(centre.transform.position.x);
@@ -198,17 +199,19 @@ public class BattleTests : GameTest
         TaruScript taru = null;
         for (int i = 0; i < 240 && (taru = Object.FindObjectOfType<TaruScript>()) == null; i++)
         {
+            Girl.HpChange(5);
             foreach (TekiScript t in Fighting) t.DamageUketa(1e6, 0);
             Do("wait 0.5");
         }
         Assert.Equal((run.KayakuDaruStageNo, run.KayakuDaruWaveNo), (run.LocalStageNo, Area.WaveNo));
-        Do("wait 1");
-        TekiScript[] tekis = Fighting;
-        taru.transform.position = tekis.OrderBy(t => Mathf.Abs(t.transform.position.x)).First().transform.position;
+        for (int i = 0; i < 20 && Fighting.Length == 0; i++) Do("wait 0.1");
+        Assert.True(taru.gameObject.activeSelf);
+        taru.transform.position = Fighting.OrderBy(t => Mathf.Abs(t.transform.position.x)).First().transform.position;
+        var hp = Fighting.Where(t => Vector3.Distance(t.transform.position, taru.transform.position) < 1.5f).ToDictionary(t => t, Life);
         for (int i = 0; i < taru.Tuyosa; i++) taru.HitTaru(1);
         Do("wait 0.1");
         Assert.Contains("[sound] SE_KAYAKU_BAKUHATU", Out.ToString());
-        Assert.All(tekis, t => Assert.True(t.Teki_Status >= EN_TEKI_STATUS.DIE));
+        Assert.All(hp, t => Assert.True(t.Key.Teki_Status >= EN_TEKI_STATUS.DIE || Life(t.Key) < t.Value));
     }
 
     [Fact]

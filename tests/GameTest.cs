@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Host;
 using UnityEngine;
 using Xunit;
@@ -28,6 +29,9 @@ public abstract class GameTest : IDisposable
     protected void Do(params string[] commands) { foreach (string c in commands) Program.Command(c); }
 
     protected string Screen => Program.Screen();
+    /// <summary>The scene last loaded, as the host prints it.</summary>
+    protected string Scene => Out.ToString().Split('\n').Last(l => l.StartsWith("[scene] ")).Substring(8);
+    protected static Transform[] Children(string path) => GameObject.Find(path).transform.Cast<Transform>().ToArray();
     protected static PlayerDataManagerScript Player => SingletonMonoBehaviour<PlayerDataManagerScript>.Instance;
     protected static GameObject Find(string name) => GameObject.Find(name);
 

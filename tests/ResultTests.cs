@@ -31,14 +31,12 @@ public class ResultTests : GameTest
     string Leave(string button)
     {
         Do("click " + button, "wait 1");
-        return SceneManager.GetActiveScene().name;
+        return Scene;
     }
 
-    string Face() => Rm.PAnimeSS_Root.TableAnimation[Rm.PAnimeSS_Root.AnimationNoPlaying].Name;
+    string Face() => Rm.PAnimeSS_Root.TableAnimation[(int)typeof(Script_SpriteStudio_Root).GetField("indexAnimation", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(Rm.PAnimeSS_Root)].Name;
     JsonElement Save => JsonDocument.Parse(File.ReadAllText(Path.Combine(Data, "GameData.json"))).RootElement;
-    /// <summary>Taps a button of one item row (the rows share one name, so a path cannot pick one).</summary>
-    static void Tap(Transform t) { Assert.True(t.gameObject.activeInHierarchy); t.GetComponent<Button>().onClick.Invoke(); Engine.Step(); }
-    static Transform Row(int i) => Find(Rows).transform.GetChild(i);
+    static Transform Row(int i) => Children(Rows)[i];
     static string[] Titles() => Find(Rows)?.transform.Cast<Transform>().Select(r => r.Find("Title").GetComponent<TMPro.TextMeshProUGUI>().text).ToArray() ?? new string[0];
     static string Name(EN_ITEM_KIND k) => Player.ExItemData.param[(int)k].Name;
 
@@ -207,8 +205,7 @@ public class ResultTests : GameTest
         Assert.Contains("SimpleWebview.ShowWebviewInformation", Out.ToString());
         Do("click MainUI/HowToButton");
         Assert.Contains("DialogCanvas/HowToDialog(Clone)/Title: 玩法", Screen);
-        Do("click MainUI/ShopButton");
-        Assert.Null(Find("Shop"));
+        Assert.Contains("covered by DialogCanvas/HowToDialog(Clone)", Assert.Throws<ArgumentException>(() => Do("click MainUI/ShopButton")).Message);
         Do("click DialogCanvas/HowToDialog(Clone)/CloseButton", "wait 0.1");
         Assert.Null(Find("DialogCanvas/HowToDialog(Clone)"));
         Do("click MainUI/ShopButton");
@@ -222,7 +219,7 @@ public class ResultTests : GameTest
         Do("click MainUI/ItemButton", "back", "wait 0.1");
         Assert.Null(Find("ItemView"));
         Do("back", "wait 1");
-        Assert.Equal("AreaSelectScene", SceneManager.GetActiveScene().name);
+        Assert.Equal("AreaSelectScene", Scene);
     }
 
     [Theory]
@@ -280,17 +277,18 @@ public class ResultTests : GameTest
         Assert.Equal(8, Titles().Length);
         Do("click ItemView/Tabs/Tab1");
         Assert.Equal(Enumerable.Range(0, 49).Where(i => Player.ExItemData.param[i].RareNum == 1).Select(i => Player.ExItemData.param[i].Name), Titles());
-        Tap(Row(0).Find("BuyButton"));
+        Do("click " + Rows + "/ItemRow(Clone)/BuyButton");
         Assert.Contains("Header/TicketText: 5", Screen);
         Assert.Equal("1", Row(0).Find("Lv/NowLv").GetComponent<TMPro.TextMeshProUGUI>().text);
-        Tap(Row(0).Find("KyoukaButton"));
+        Do("click " + Rows + "/ItemRow(Clone)/KyoukaButton");
         Assert.Contains("Header/TicketText: 4", Screen);
         Assert.Equal("3", Row(0).Find("Lv/NextLv").GetComponent<TMPro.TextMeshProUGUI>().text);
-        Tap(Row(1).Find("BuyButton"));
+        Assert.Contains(Rows + "/ItemRow(Clone)/Title 2: " + Name(EN_ITEM_KIND.EN_HP_UP1), Screen);
+        Do("click " + Rows + "/ItemRow(Clone)/BuyButton");
         Assert.Contains("Header/TicketText: 4", Screen);
         Assert.Equal(0, Game.ItemLv[(int)EN_ITEM_KIND.EN_HP_UP1]);
         Do("click ItemView/Tabs/Tab5");
-        Assert.Contains(Rows + "/ItemRow(Clone)/Setumei2: <color=#FF0000>已购买全部可购买的道具。</color>", Screen);
+        Assert.Matches(@"/Setumei2( \d+)?: <color=#FF0000>已购买全部可购买的道具。</color>", Screen);
         Do("click ItemView/BackButton");
         Assert.NotNull(Find("MainUI"));
         Assert.Equal(2, Save.GetProperty("ItemLv")[(int)EN_ITEM_KIND.EN_ATKNUM_UP1].GetInt32());
@@ -344,7 +342,7 @@ public class ResultTests : GameTest
         });
         const string m = "MainUI/AnimaScrollManager";
         string Setumei(EN_ANIMA_KIND k) => m + "/Setumei: " + Player.ExAnimaData.param[(int)k].Setumei;
-        Assert.Equal(3, Find(m + "/AnimaScrollView/Content").transform.childCount);
+        Assert.Equal(3, Children(m + "/AnimaScrollView/Content").Length);
         Assert.True(Find(m + "/AnimaScrollView/Content/AnimaCell2/New").GetComponent<Image>().enabled);
         Assert.Contains(Setumei(EN_ANIMA_KIND.EN_KAKUSAN_LV1), Screen);
         Do("click " + m + "/NextButton", "wait 0.5");
@@ -361,11 +359,10 @@ public class ResultTests : GameTest
     [Fact]
     public void ABattleThatEndsLandsOnTheResultWithItsScoreAndRank()
     {
-        UnityEngine.Random.InitState(1);
         Saved(g => g.TutorialSt = -1);
         Launch();
         SceneManager.LoadScene("MainScene");
-        for (int i = 0; i < 200 && SceneManager.GetActiveScene().name != "ResultScene"; i++) Do("wait 0.5");
+        for (int i = 0; i < 200 && Scene != "ResultScene"; i++) Do("wait 0.5");
         Do("wait 1");
         Assert.Contains("MainUI/NowScore: " + Player.KonkaiPoint.ToString("#,##0"), Screen);
         Assert.Contains("MainUI/HiScore: " + Game.MaxPoint.ToString("#,##0"), Screen);

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -23,6 +24,31 @@ public class TitleTests : GameTest
         Assert.False(Title.ButtonLock);
         Assert.Null(Find("FadeCanvas"));
         Assert.Contains("[sound] BGM_OPENING", Out.ToString());
+        Assert.Contains("TouchGamen [button]", Screen);
+        Do("wait 0.5");
+        Assert.True(Find("TouchLabel").GetComponent<TMPro.TextMeshProUGUI>().color.a < 0.9f);
+    }
+
+    [Theory]
+    [InlineData("AreaSelectScene", "MainUI/AreaScrollManager/AreaScrollView/Content/AreaCell0/Title: 区域1")]
+    [InlineData("MainScene", "UICanvas/TapGamen [tap area]")]
+    [InlineData("ResultScene", "MainUI/NowScore: 0")]
+    public void EverySceneStartsDirectlyOnASave(string scene, string shown)
+    {
+        Saved(g => g.TutorialSt = -1);
+        Launch(scene);
+        Do("wait 4");
+        Assert.Contains(shown, Screen);
+        Assert.DoesNotContain("[error]", Out.ToString());
+    }
+
+    [Fact]
+    public void TheHostEndsWhenTheGameQuits()
+    {
+        Console.SetIn(new StringReader("wait 2\nback\nscreen\n"));
+        Assert.Equal(0, Host.Program.Main(new[] { "--data", Data }));
+        Assert.Contains("[quit] Application.Quit", Out.ToString());
+        Assert.DoesNotContain("TOUCH START", Out.ToString());
     }
 
     [Fact]
@@ -50,6 +76,7 @@ public class TitleTests : GameTest
 
         Open();
         Assert.True(SingletonMonoBehaviour<SoundManager>.Instance.volume.Mute);
+        Assert.Contains("[sound] BGM_OPENING (muted)", Out.ToString());
         Do("click Menu/MenuButton", "wait 0.5");
         Assert.Contains(Settings + "/SoundLabel: 开启声音", Screen);
     }
@@ -60,7 +87,7 @@ public class TitleTests : GameTest
         Open();
         Do("click Menu/MenuButton", "click " + Settings + "/KaisouButton", "wait 0.5");
         Assert.NotNull(Find("DialogCanvas/StorySelect(Clone)/NonStoryText"));
-        Assert.Equal(0, Find("DialogCanvas/StorySelect(Clone)/Content").transform.childCount);
+        Assert.Empty(Children("DialogCanvas/StorySelect(Clone)/Content"));
         Do("click DialogCanvas/StorySelect(Clone)/CloseButton", "wait 0.5");
         Assert.NotNull(Find(Settings));
     }
@@ -71,13 +98,13 @@ public class TitleTests : GameTest
         Saved(g => g.StageClearNo = 2);
         Open();
         Do("click Menu/MenuButton", "click " + Settings + "/KaisouButton", "wait 0.5");
-        var bars = Find("DialogCanvas/StorySelect(Clone)/Content").transform;
-        Assert.Equal(3, bars.childCount);
+        Assert.Contains("DialogCanvas/StorySelect(Clone)/Content/StoryBar(Clone)/Button 3 [button]", Screen);
+        Assert.DoesNotContain("StoryBar(Clone)/Button 4", Screen);
         Assert.Null(Find("DialogCanvas/StorySelect(Clone)/NonStoryText"));
-        Do("click DialogCanvas/StorySelect(Clone)/Content/StoryBar(Clone)/Button", "wait 0.5");
+        Do("click DialogCanvas/StorySelect(Clone)/Content/StoryBar(Clone)/Button 2", "wait 0.5");
         const string view = "DialogCanvas/StoryView(Clone)";
         var text = Find(view + "/StoryText").GetComponent<TMPro.TextMeshProUGUI>();
-        string page0 = SingletonMonoBehaviour<GTextDataScript>.Instance.GetStory_Text(0, 0);
+        string page0 = SingletonMonoBehaviour<GTextDataScript>.Instance.GetStory_Text(1, 0);
         Assert.Contains("<alpha=#00>", text.text);
         Do("click " + view + "/TouchArea");
         Assert.Equal(page0, text.text);
@@ -86,7 +113,6 @@ public class TitleTests : GameTest
         Assert.NotEqual(page0, text.text);
         Do("click " + view + "/SkipButton");
         Assert.Null(Find(view + "/SkipButton"));
-        Do("click " + view + "/NextButton", "wait 0.2", "click " + view + "/SkipButton");
         Do("click " + view + "/NextButton", "wait 0.2", "click " + view + "/SkipButton");
         Assert.Null(Find(view + "/NextButton"));
         Do("click " + view + "/CloseButton", "wait 0.2");

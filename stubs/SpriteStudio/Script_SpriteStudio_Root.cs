@@ -38,8 +38,6 @@ public class Script_SpriteStudio_Root : MonoBehaviour
     int serialPlay;
     Library_SpriteStudio.Control.ColorBlendOverwrite colorBlend;
 
-    public int AnimationNoPlaying { get { return flagPlaying ? indexAnimation : -1; } }
-
     public void AnimationAdd(string name, int frames, int fps, params (int frame, int value)[] keys)
     {
         Animation data = new Animation { Name = name, CountFrame = frames, FramePerSecond = fps, KeyFrame = new int[keys.Length], KeyValue = new int[keys.Length] };

@@ -1,4 +1,4 @@
-// Stand-in for Unity audio (AudioClip, AudioSource, AudioSettings): no sound, only timing; starts print "[sound] name".
+// Stand-in for Unity audio (AudioClip, AudioSource, AudioSettings): no sound, only timing; starts print "[sound] name" (with "(muted)" on a muted source).
 using System;
 
 namespace UnityEngine
@@ -36,7 +36,7 @@ namespace UnityEngine
             m_Playing = true;
             m_Paused = false;
             m_Start = time;
-            Console.WriteLine("[sound] " + clip.name);
+            Console.WriteLine("[sound] " + clip.name + (mute ? " (muted)" : ""));
         }
 
         public void Stop() { m_Playing = m_Paused = false; }

@@ -33,7 +33,9 @@ namespace UnityEngine
             set { dataPath = value; PlayerPrefs.Reload(); }
         }
         public static void OpenURL(string url) => Console.WriteLine("[url] " + url);
-        public static void Quit() => Console.WriteLine("[quit] Application.Quit");
+        /// <summary>Host: true once the game asked to quit; the host then ends.</summary>
+        public static bool quitRequested;
+        public static void Quit() { Console.WriteLine("[quit] Application.Quit"); quitRequested = true; }
     }
 
     public static class Screen

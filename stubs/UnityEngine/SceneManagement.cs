@@ -16,17 +16,13 @@ namespace UnityEngine
 
 namespace UnityEngine.SceneManagement
 {
-    public struct Scene { public string name; }
-
     public static class SceneManager
     {
         static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>();
         static readonly List<AsyncOperation> loading = new List<AsyncOperation>();
-        static Scene active;
 
         /// <summary>Host: how the named scene is built (what Unity reads from the scene file).</summary>
         public static void Register(string name, Action build) => builders[name] = build;
-        public static Scene GetActiveScene() => active;
         public static void LoadScene(string sceneName) => loading.Add(new AsyncOperation { scene = sceneName, progress = 0.9f });
         public static AsyncOperation LoadSceneAsync(string sceneName)
         {
@@ -35,7 +31,7 @@ namespace UnityEngine.SceneManagement
             return op;
         }
 
-        internal static void Reset() { loading.Clear(); active = default; }
+        internal static void Reset() { loading.Clear(); }
 
         internal static void EndOfFrame()
         {
@@ -56,7 +52,6 @@ namespace UnityEngine.SceneManagement
             if (!builders.TryGetValue(name, out Action build)) throw new InvalidOperationException("Scene '" + name + "' has no builder in the host");
             foreach (GameObject go in Engine.all.ToArray())
                 if (go.transform.m_parent == null && !go.m_dontDestroy && !go.m_destroyed) Engine.DestroyNow(go);
-            active = new Scene { name = name };
             Console.WriteLine("[scene] " + name);
             Engine.Build(build);
         }
