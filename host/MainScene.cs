@@ -24,7 +24,7 @@ namespace Host
         /// <summary>Physics layers (the project's collision matrix): items touch only the girl's pick-up circle.</summary>
         public const int ItemLayer = 8, ItemGetLayer = 9;
         static GameObject[] tekiBase;
-        static GameObject hpBar, tekiTama, story, pause;
+        static GameObject hpBar, tekiTama, kabe, baria, story, pause;
         static GameObject[] pools, animaShots;
 
         public static void RegisterPrefabs()
@@ -37,24 +37,33 @@ namespace Host
                 bar.HpSlider.value = 1f;
                 return bar.gameObject;
             });
-            tekiTama = Engine.Prefab(() =>
-            {
-                var t = Add<TekiTamaScript>("TekiTama", null, "KowareruTekiTamaTag");
-                t.AnimationViewFlg = true;
-                t.gameObject.AddComponent<CircleCollider2D>().radius = 0.15f;
-                Image("TamaImage", t.transform);
-                return t.gameObject;
-            });
+            tekiTama = TekiTama("TekiTama", false, 1, 0.15f);
+            kabe = TekiTama("TekiKabe", true, 3, 0.3f);
+            baria = TekiTama("TekiBaria", false, 5, 0.6f);
+            // Five sets of bodies (small, medium, boss), three a set; area n takes set n % 5: the plainest first, the densest fire last.
             tekiBase = new[]
             {
                 TekiBase("TekiBase1", EN_TEKI_TYPE.S, EN_TEKI_MOVE.MOVE_X_Yoyo_S, new Vector2(0.8f, 0.8f), false, (EN_TEKI_ATK_KIND.BALL1_NORMAL, 3f, 1)),
                 TekiBase("TekiBase2", EN_TEKI_TYPE.M, EN_TEKI_MOVE.MOVE_BASEPOS_RANDOM_S, new Vector2(1f, 0.8f), true, (EN_TEKI_ATK_KIND.BALL1_PLAYER, 3f, 1)),
                 TekiBase("TekiBase3", EN_TEKI_TYPE.BOSS_M, EN_TEKI_MOVE.MOVE_X_Yoyo_M, new Vector2(1.6f, 1.2f), true, (EN_TEKI_ATK_KIND.BALL_3WAY, 2.5f, 1), (EN_TEKI_ATK_KIND.BALL_5WAY, 2f, 1)),
+                TekiBase("TekiBase4", EN_TEKI_TYPE.S, EN_TEKI_MOVE.MOVE_BASEPOS_RANDOM_M, new Vector2(0.8f, 0.8f), false, (EN_TEKI_ATK_KIND.RUN_ATK, 3f, 1)),
+                TekiBase("TekiBase5", EN_TEKI_TYPE.M, EN_TEKI_MOVE.MOVE_X_Yoyo_L, new Vector2(1f, 0.8f), true, (EN_TEKI_ATK_KIND.RUN_ATK_PLAYER, 3f, 1)),
+                TekiBase("TekiBase6", EN_TEKI_TYPE.BOSS_M, EN_TEKI_MOVE.MOVE_X_Yoyo_S, new Vector2(1.6f, 1.2f), true, (EN_TEKI_ATK_KIND.BARIA_TUIJYUU, 0f, 1), (EN_TEKI_ATK_KIND.BALL_3WAY, 2.5f, 1)),
+                TekiBase("TekiBase7", EN_TEKI_TYPE.S, EN_TEKI_MOVE.MOVE_BASEPOS_RANDOM_L, new Vector2(0.8f, 0.8f), false, (EN_TEKI_ATK_KIND.KABE1_WALL, 0f, 1)),
+                TekiBase("TekiBase8", EN_TEKI_TYPE.M, EN_TEKI_MOVE.MOVE_X_Yoyo_M, new Vector2(1f, 0.8f), true, (EN_TEKI_ATK_KIND.BALL3_PLAYER, 3f, 1)),
+                TekiBase("TekiBase9", EN_TEKI_TYPE.BOSS_TNOT_L, EN_TEKI_MOVE.NOT_MOVE, new Vector2(2f, 1.4f), true, (EN_TEKI_ATK_KIND.KABE2_WALL, 0f, 1), (EN_TEKI_ATK_KIND.BARIA_FIX, 0f, 1)),
+                TekiBase("TekiBase10", EN_TEKI_TYPE.S, EN_TEKI_MOVE.NOT_MOVE, new Vector2(0.8f, 0.8f), false, (EN_TEKI_ATK_KIND.BALL2_NORMAL, 3f, 1)),
+                TekiBase("TekiBase11", EN_TEKI_TYPE.M, EN_TEKI_MOVE.MOVE_BASEPOS_RANDOM_M, new Vector2(1f, 0.8f), true, (EN_TEKI_ATK_KIND.BALL2_PLAYER, 3f, 1)),
+                TekiBase("TekiBase12", EN_TEKI_TYPE.BOSS_TNOT_M, EN_TEKI_MOVE.MOVE_X_Yoyo_S, new Vector2(1.6f, 1.2f), true, (EN_TEKI_ATK_KIND.BALL3_LINE, 2.5f, 1), (EN_TEKI_ATK_KIND.BALL5_LINE, 2f, 1)),
+                TekiBase("TekiBase13", EN_TEKI_TYPE.S, EN_TEKI_MOVE.MOVE_X_Yoyo_L, new Vector2(0.8f, 0.8f), false, (EN_TEKI_ATK_KIND.BALL1_RANDOM, 3f, 2)),
+                TekiBase("TekiBase14", EN_TEKI_TYPE.M, EN_TEKI_MOVE.MOVE_HATINOJI, new Vector2(1f, 0.8f), true, (EN_TEKI_ATK_KIND.BALL3_NORMAL, 3f, 1)),
+                TekiBase("TekiBase15", EN_TEKI_TYPE.BOSS_L, EN_TEKI_MOVE.MOVE_BASEPOS_RANDOM_L, new Vector2(2f, 1.4f), true, (EN_TEKI_ATK_KIND.BALL2_RANDOM, 2.5f, 1), (EN_TEKI_ATK_KIND.BALL3_RANDOM, 2.5f, 1)),
             };
             for (int i = 1; i <= 20; i++)
             {
-                Build.Prefab("Area" + i + "Obj", Area);
-                Build.Prefab("MArea" + i + "Obj", Area);
+                int set = (i - 1) % (tekiBase.Length / 3);
+                Build.Prefab("Area" + i + "Obj", () => Area(set));
+                Build.Prefab("MArea" + i + "Obj", () => Area(set));
             }
             string[] kinds = { "NormalTamaObj", "NormalTamaObj2", "NormalTamaObj3", "KakusanTamaObj", "KakusanTamaObj2", "KakusanTamaObj3", "BigTamaObj", "BigTamaObj2", "BigTamaObj3", "SpObj" };
             for (int k = 0; k < kinds.Length; k++)
@@ -227,11 +236,11 @@ namespace Host
             return root;
         }
 
-        /// <summary>One area: 3 stages of 3 waves (small enemies, medium ones with weak and hard spots, a boss).</summary>
-        static GameObject Area()
+        /// <summary>One area: 3 stages of 3 waves (small enemies, medium ones with weak and hard spots, a boss), of one set of bodies.</summary>
+        static GameObject Area(int set)
         {
             var area = Add<AreaManagerScript>("Area");
-            area.TekiBaseObj = tekiBase;
+            area.TekiBaseObj = tekiBase[(3 * set)..(3 * set + 3)];
             area.StageDatas = new StageDataSt[3];
             for (int s = 0; s < 3; s++)
             {
@@ -294,7 +303,7 @@ namespace Host
                 var b = Add<BaseTekiScript>(name);
                 b.TekiType = type;
                 b.TekiMovePatarn = move;
-                b.AtkData = System.Array.ConvertAll(atks, a => new ST_ATK_DATA { AtkKind = a.kind, AtkObj = tekiTama, Speed = a.speed, RenshaCt = a.rensha, RenshaWait = 0.3f });
+                b.AtkData = System.Array.ConvertAll(atks, a => new ST_ATK_DATA { AtkKind = a.kind, AtkObj = Tama(a.kind), Speed = a.speed, RenshaCt = a.rensha, RenshaWait = 0.3f, fnum1 = Fnum(a.kind) });
                 b.SSAniRoot = Anime("TekiAnime", b.transform, ("anime_Atk", 20, new[] { (10, 1) }), ("anime_Die", 15, null), ("anime_Idle", 30, null));
                 b.SSAniRoot.IndexAnimationStart = -1;
                 b.DieParticle = Add<ParticleSystem>("DieParticle", b.transform);
@@ -308,6 +317,32 @@ namespace Host
                     Zone(b, "HitHardR", EN_HIT_TYPE.HARD, 0f, new Vector2(0.3f, size.y), new Vector2(size.x / 2 + 0.15f, 0));
                 }
                 return b.gameObject;
+            });
+        }
+
+        /// <summary>What an attack fires: walls slide to a side and fall, barriers stand still and take more shots, else bullets.</summary>
+        static GameObject Tama(EN_TEKI_ATK_KIND kind)
+            => kind is EN_TEKI_ATK_KIND.KABE1_WALL or EN_TEKI_ATK_KIND.KABE2_WALL ? kabe
+                : kind is EN_TEKI_ATK_KIND.BARIA_TUIJYUU or EN_TEKI_ATK_KIND.BARIA_FIX ? baria : tekiTama;
+
+        /// <summary>An attack's number: the gap of a line, the spread in degrees of a random shot, the height of a barrier.</summary>
+        static float Fnum(EN_TEKI_ATK_KIND kind)
+            => kind is EN_TEKI_ATK_KIND.BALL3_LINE or EN_TEKI_ATK_KIND.BALL5_LINE ? 0.8f
+                : kind is EN_TEKI_ATK_KIND.BARIA_TUIJYUU or EN_TEKI_ATK_KIND.BARIA_FIX ? -0.5f
+                : kind >= EN_TEKI_ATK_KIND.BALL1_RANDOM && kind <= EN_TEKI_ATK_KIND.BALL3_RANDOM ? 30f : 0f;
+
+        /// <summary>An enemy shot, worn down by the girl's shots: a bullet, a wall (block) or a barrier.</summary>
+        static GameObject TekiTama(string name, bool block, int hp, float radius)
+        {
+            return Engine.Prefab(() =>
+            {
+                var t = Add<TekiTamaScript>(name, null, "KowareruTekiTamaTag");
+                t.AnimationViewFlg = true;
+                t.BlockFlg = block;
+                t.TamaHp = hp;
+                t.gameObject.AddComponent<CircleCollider2D>().radius = radius;
+                Image("TamaImage", t.transform);
+                return t.gameObject;
             });
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -269,6 +270,41 @@ public class BattleTests : GameTest
         Do("wait 3.5");
         Assert.Equal(EN_GAME_STATUS.RUN, run.GameStatus);
         Assert.Contains("UICanvas/ScoreLabel: 5,355", Screen);
+    }
+
+    [Fact]
+    public void TheAreasBetweenThemBringEveryEnemyTypeMoveAndAttackAndEachRunsWithoutError()
+    {
+        var met = new HashSet<Enum>();
+        var age = new Dictionary<TekiScript, int>();
+        var errors = new StringWriter();
+        TextWriter stderr = Console.Error;
+        Console.SetError(errors);
+        try
+        {
+            for (int area = 0; area < 5; area++)
+            {
+                RunManagerScript run = Battle(area);
+                for (int i = 0; i < 100 && run.LocalStageNo == 0; i++)
+                {
+                    Girl.HpChange(5);
+                    foreach (TekiScript t in Fighting)
+                    {
+                        BaseTekiScript b = Get<BaseTekiScript>(t, "BaseTekiSc");
+                        met.UnionWith(b.AtkData.Select(a => (Enum)a.AtkKind).Append(b.TekiMovePatarn).Append(b.TekiType));
+                        t.TekiAtkCt = 0;
+                        age[t] = age.GetValueOrDefault(t) + 1;
+                        if (age[t] > 6) t.DamageUketa(1e6, 0);
+                    }
+                    Do("wait 0.5");
+                }
+                Assert.Equal(1, run.LocalStageNo);
+            }
+        }
+        finally { Console.SetError(stderr); }
+        Assert.DoesNotContain("Exception", errors.ToString());
+        Assert.Empty(Enum.GetValues<EN_TEKI_ATK_KIND>().Skip(1).Cast<Enum>().Concat(Enum.GetValues<EN_TEKI_MOVE>().Cast<Enum>())
+            .Concat(Enum.GetValues<EN_TEKI_TYPE>().Cast<Enum>()).Except(met));
     }
 
     [Fact]
