@@ -86,7 +86,7 @@ namespace Host
                 buy.SetPosition(i);
             }
             Set(shop, "BuySc", buys);
-            Button("Reward1", shop.transform, () => shop.onButtonClick(1), "免费魔术碎片");
+            Button("Reward1", shop.transform, () => shop.onButtonClick(1), "免费力量碎片");
             Button("Reward2", shop.transform, () => shop.onButtonClick(2), "免费角色等级");
             Button("Reward3", shop.transform, () => shop.onButtonClick(3), "免费精灵等级");
             Button("TimeReward", shop.transform, shop.onTimeclick, "限时奖励");

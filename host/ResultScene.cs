@@ -64,7 +64,7 @@ namespace Host
             Set(rm, "PreMini1ButtonDialog", OKPopup);
             Set(rm, "PreReviewDialogObj", Engine.Prefab(() => Labelled(Popup("ReviewDialog", 3), "评价", "喜欢这个游戏吗？\n请给我们评价吧。", "现在评价", "不再显示", "以后再说")));
             Set(rm, "PreDougaDialogObj", Engine.Prefab(() => Labelled(Popup("DougaDialog", 2), "礼物", "", "关闭", "观看视频")));
-            Set(rm, "PreSpDougaDialogObj", Engine.Prefab(() => Labelled(Popup("SpDougaDialog", 2), "特别礼物", "观看视频可获得2个魔术碎片。", "关闭", "观看视频")));
+            Set(rm, "PreSpDougaDialogObj", Engine.Prefab(() => Labelled(Popup("SpDougaDialog", 2), "特别礼物", "观看视频可获得2个力量碎片。", "关闭", "观看视频")));
             Set(rm, "PreHowToDialog", Engine.Prefab(() =>
             {
                 var a = Add<AsobikataScript>("HowToDialog");

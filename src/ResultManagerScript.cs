@@ -850,6 +850,7 @@ public class ResultManagerScript : MonoBehaviour {
         MainAnimeObj.SetActive(false);
         PlayerAnimeObj.SetActive(false);
         ShopMSc.gameObject.SetActive(true);
+        SingletonMonoBehaviour<GameManagerScript>.Instance.BackButtonAction = new System.Action(ShopMSc.BackButtonOn);
     }
 
     public void ItemButtonOn()

@@ -94,8 +94,8 @@ public class AreaSelectTests : GameTest
     public void ShopShowsPricesAndAnUnpaidPurchaseGrantsNothing()
     {
         OpenShop();
-        foreach (EN_KAKIN_KIND k in Enum.GetValues<EN_KAKIN_KIND>().Where(k => k != EN_KAKIN_KIND.MAX_COUNT))
-            Assert.Matches("Shop/" + k + "/Price: ¥[0-9]+", Screen);
+        string[] prices = { "228", "60", "118", "228", "228", "18", "3", "18", "30" };
+        for (int k = 0; k < prices.Length; k++) Assert.Contains("Shop/" + (EN_KAKIN_KIND)k + "/Price: ¥" + prices[k] + "\n", Screen);
         Do("click Shop/TICKET_M", "wait 0.7");
         Assert.Contains(Wait + ": 正在通讯・", Screen);
         Do("wait 1");

@@ -179,11 +179,13 @@ public class ResultTests : GameTest
         Assert.NotNull(Find("ItemView"));
         Do("click " + Story + "/Tab1Button", "wait 2");
         Assert.Equal(12, Titles().Length);
+        Assert.Contains("「" + Name(EN_ITEM_KIND.EN_TICKET) + "」", Screen);
         Do("click " + Story + "/KakeraMask", "wait 2", "click " + Story + "/KakeraMask", "wait 2");
         Assert.Contains("Header/TicketText: 11", Screen);
         Do("click " + Story + "/KyoukaButton", "click " + Story + "/TouchArea", "wait 2", "click " + Story + "/TouchArea", "wait 2");
         Assert.Contains("Header/TicketText: 10", Screen);
         Assert.Equal(1, Game.ItemLv[(int)EN_ITEM_KIND.EN_ATK_UP1]);
+        Assert.Contains(Story + "/StoryText: <alpha=#FF>请点击" + Name(EN_ITEM_KIND.EN_ANIMA_ATK_UP1) + "的「交换」按钮。", Screen);
         Do("click " + Story + "/BuyButton", "click " + Story + "/TouchArea", "wait 2", "click " + Story + "/TouchArea", "wait 2");
         Assert.Contains("Header/TicketText: 0", Screen);
         Assert.Equal(1, Game.ItemLv[(int)EN_ITEM_KIND.EN_ANIMA_ATK_UP1]);
@@ -213,9 +215,12 @@ public class ResultTests : GameTest
     }
 
     [Fact]
-    public void BackKeyClosesTheItemScreenThenLeavesForTheAreaSelect()
+    public void BackKeyClosesTheShopOnEveryVisitAndTheItemScreenThenLeavesForTheAreaSelect()
     {
         Result(100, 900);
+        Do("click MainUI/ShopButton", "click Shop/BackButton", "click MainUI/ShopButton", "back", "wait 0.1");
+        Assert.Null(Find("Shop"));
+        Assert.NotNull(Find("MainUI"));
         Do("click MainUI/ItemButton", "back", "wait 0.1");
         Assert.Null(Find("ItemView"));
         Do("back", "wait 1");
