@@ -29,7 +29,6 @@ public class BattleTests : GameTest
     static TekiScript[] Tekis(params EN_TEKI_STATUS[] st) => Object.FindObjectsOfType<TekiScript>().Where(t => st.Length == 0 || st.Contains(t.Teki_Status)).ToArray();
     static TekiScript[] Fighting => Tekis(EN_TEKI_STATUS.IDLE, EN_TEKI_STATUS.ATK);
     static double Life(TekiScript t) => Get<double>(t, "Hp") * Math.Pow(10, Get<int>(t, "HpKeisuu"));
-    static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
 
     /// <summary>Plays on until the result scene is loaded; returns the battle's screen last seen before.</summary>
     string UntilResult(float seconds, Action each = null)

@@ -34,6 +34,8 @@ public abstract class GameTest : IDisposable
     protected static Transform[] Children(string path) => GameObject.Find(path).transform.Cast<Transform>().ToArray();
     protected static PlayerDataManagerScript Player => SingletonMonoBehaviour<PlayerDataManagerScript>.Instance;
     protected static GameObject Find(string name) => GameObject.Find(name);
+    /// <summary>A field the scene does not show, read as the inspector would.</summary>
+    protected static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(o);
 
     /// <summary>Writes a save as if earlier plays had made it: a launch creates it, change edits it.</summary>
     protected void Saved(Action<GameDataClass> change)

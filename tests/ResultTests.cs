@@ -34,7 +34,7 @@ public class ResultTests : GameTest
         return Scene;
     }
 
-    string Face() => Rm.PAnimeSS_Root.TableAnimation[(int)typeof(Script_SpriteStudio_Root).GetField("indexAnimation", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(Rm.PAnimeSS_Root)].Name;
+    string Face() => Rm.PAnimeSS_Root.TableAnimation[Get<int>(Rm.PAnimeSS_Root, "indexAnimation")].Name;
     JsonElement Save => JsonDocument.Parse(File.ReadAllText(Path.Combine(Data, "GameData.json"))).RootElement;
     static Transform Row(int i) => Children(Rows)[i];
     static string[] Titles() => Find(Rows)?.transform.Cast<Transform>().Select(r => r.Find("Title").GetComponent<TMPro.TextMeshProUGUI>().text).ToArray() ?? new string[0];
