@@ -43,8 +43,8 @@ public class AnimaScript : MonoBehaviour {
                     ptm.PlayerTamaSc[i].SetPlayerTamaData(Atk, AtkKeisuu,RunMSc.PlayerSc.gameObject);
                 }
 				// Carries the overshoot into the next interval, e.g. AtkKankaku 0.5 and AtkCt
-				// -0.02 give 0.52.
-				AtkCt = AtkKankaku-AtkCt;
+				// -0.02 give 0.48.
+				AtkCt = AtkKankaku+AtkCt;
 			}
             else
             {

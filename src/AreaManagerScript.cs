@@ -222,7 +222,7 @@ public class AreaManagerScript : MonoBehaviour
         // Deactivates the previous wave so reinforcements can tell which wave is current.
         if (WaveNo != 0)
         {
-            StageDatas[0].WaveObj[WaveNo - 1].GetComponent<WaveScript>().WaveOnOff(false);
+            StageDatas[RunManagerSc.LocalStageNo].WaveObj[WaveNo - 1].GetComponent<WaveScript>().WaveOnOff(false);
         }
     }
 

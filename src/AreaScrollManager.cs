@@ -79,8 +79,8 @@ public class AreaScrollManager : MonoBehaviour
             }
         }
 
-        // AreaImageBackNo cycles 0 → 1 → 2. State 0 fades image 2 in; state 1 fades image 1 in.
-        // Any other state, including the initial -1, puts image 1 on top without a fade.
+        // AreaImageBackNo alternates 0 → 1 → 0. State 0 fades image 2 in; state 1 fades image 1 in.
+        // The initial -1 puts image 1 on top without a fade.
         if (AreaImageBackNo == 0)
         {
             // Stops a fade still running from a quick earlier change before the alphas are reset.
@@ -107,7 +107,7 @@ public class AreaScrollManager : MonoBehaviour
             AreaBackCG1.DOFade(1, 0.8f);
             AreaBackCG1.gameObject.transform.SetAsLastSibling();
             AreaBackImage1.sprite = AreaAtlas.GetSprite(PDataMSc.ExAreaData.param[index].AreaThumnail);
-            AreaImageBackNo = 2;
+            AreaImageBackNo = 0;
             return;
         }
 

@@ -116,6 +116,8 @@ public class ItemScript : MonoBehaviour {
                 // check.
                 if ( PDataMSc.GameData.Ticket < param.BuyNum ) {
                     BuyButtonObj.GetComponent<Image>().color = new Color( 0.5f, 0.5f, 0.5f );
+                } else {
+                    BuyButtonObj.GetComponent<Image>().color = Color.white;
                 }
             }
 
@@ -145,6 +147,8 @@ public class ItemScript : MonoBehaviour {
 
         if ( PDataMSc.GameData.Ticket < use_num ) {
             KyoukaButtonObj.GetComponent<Image>().color = new Color( 0.5f, 0.5f, 0.5f );
+        } else {
+            KyoukaButtonObj.GetComponent<Image>().color = Color.white;
         }
 
         IconImage.sprite = ItemAtlas.GetSprite( param.IconName );

@@ -596,10 +596,10 @@ public class PlayerScript : MonoBehaviour
     public void PowerUpChange(int ch)
     {
         PowerUpGetParticle.Play();
-        // ch is added only while the result stays strictly below PowerUpLimit. For example, with a
-        // limit of 3 and ch of 1, the level can go from 0 to 1 and from 1 to 2, but never reach 3.
-        // The particle plays either way.
-        if (PowerUpLv < PowerUpLimit - ch)
+        // ch is added only while the result stays at 0 or above and strictly below PowerUpLimit.
+        // For example, with a limit of 3 and ch of 1, the level can go from 0 to 1 and from 1 to 2,
+        // but never reach 3. The particle plays either way.
+        if (PowerUpLv < PowerUpLimit - ch && PowerUpLv + ch >= 0)
         {
             PowerUpLv += ch;
         }
@@ -818,7 +818,7 @@ public class PlayerScript : MonoBehaviour
             if (ch_hp <= 0)
             {
                 // Taking damage refills the shot count. If the hit landed mid-attack, the attack
-                // state is reset and the paused jump is resumed.
+                // state is reset and the paused jump is resumed as a jump.
                 MutekiTime = BaseMutekiTime;
                 Muteki_Flg = true;
                 AtkCt = MaxAtkCount;
@@ -832,6 +832,7 @@ public class PlayerScript : MonoBehaviour
                     {
                         JumpTween.Play();
                     }
+                    Player_Status = EN_PLAYER_STATUS.JUMP;
                 }
                 DamageUketaAnimeStart();
                 // This is set after DamageUketaAnimeStart so the end callback knows a damage

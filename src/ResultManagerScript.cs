@@ -547,8 +547,8 @@ public class ResultManagerScript : MonoBehaviour {
             {
                 PDataMSc.DougaClose = true;
                 PDataMSc.DougaOK = true;
-                // Update only acts when AdmobEndVideoFlg is also set, so in debug mode the reward
-                // still depends on that flag.
+                // Update only acts when AdmobEndVideoFlg is also set.
+                AdMSc.AdmobEndVideoFlg = true;
                 SingletonMonoBehaviour<GameManagerScript>.Instance.BackButtonAction = new System.Action(AreaButtonOn);
             }
             else
@@ -729,8 +729,8 @@ public class ResultManagerScript : MonoBehaviour {
 
             retflg = true;
         }
-        // StageClearNo is set from KonkaiClearStageNo, not from the capped end value.
-        if (PDataMSc.GameData.StageClearNo < StageClearEndNo)
+        // StageClearNo is compared with and set from KonkaiClearStageNo, not the capped end value.
+        if (PDataMSc.GameData.StageClearNo < PDataMSc.KonkaiClearStageNo)
         {
             PDataMSc.GameData.StageClearNo = PDataMSc.KonkaiClearStageNo;
         }
@@ -809,11 +809,10 @@ public class ResultManagerScript : MonoBehaviour {
         LineObj.SetActive(false);
         LineAnimeObj.SetActive(false);
 
-        ShowDialog();
-
-        // The unlock comes after ShowDialog. If ShowDialog opened another pop-up, its lock is
-        // overwritten here.
+        // The unlock comes before ShowDialog, so a pop-up it opens keeps its lock.
         ButtonLock = false;
+
+        ShowDialog();
     }
 
     public void AreaButtonOn()

@@ -375,8 +375,8 @@ public class RunManagerScript : MonoBehaviour{
                     SingletonMonoBehaviour<SoundManager>.Instance.PlayBGM(EN_BGM_KIND.BGM_MAIN);
                     StoryOKFlg = true;
                 } else {
-                    CreateStory();
                     StoryOKFlg = false;
+                    CreateStory();
                 }
 
                 if ( MugenFlg ){
@@ -427,14 +427,14 @@ public class RunManagerScript : MonoBehaviour{
         // Returns false when this StageNo has no story. In that case the dialog is removed and
         // play goes on without pausing.
         bool okflg = SSSSc.SetStoryData( StageNo, StageNo, gameObject, true );
-        // While the story is shown, the back button skips it. StoryEnd hands the button back to
-        // pause.
-        SingletonMonoBehaviour<GameManagerScript>.Instance.BackButtonAction = SSSSc.SkipButtonOn;
         if ( !okflg ){ //ストーリーが見つからない。つまりボスステージではない
             Destroy( GMS );
             StoryOKFlg = true;
             GameStatus = EN_GAME_STATUS.STAGE_TEXT;
         } else {
+            // While the story is shown, the back button skips it. StoryEnd hands the button back
+            // to pause.
+            SingletonMonoBehaviour<GameManagerScript>.Instance.BackButtonAction = SSSSc.SkipButtonOn;
             SingletonMonoBehaviour<SoundManager>.Instance.PlayBGM(EN_BGM_KIND.BGM_STORY);
         }
     }

@@ -133,9 +133,9 @@ public class ShopManagerScript : MonoBehaviour
         }
         else
         {
-            // Started by name; only the string form can be stopped with
-            // StopCoroutine("TimeCountDown"), and each click with time left starts another
-            // countdown on the same text.
+            // Started by name, so the countdown of an earlier click can be stopped by name and
+            // only one runs on the text.
+            StopCoroutine("TimeCountDown");
             StartCoroutine("TimeCountDown", TimeLeft);
             ui.SetActive(true);
             shopInfo.gameObject.SetActive(true);
@@ -241,9 +241,9 @@ public class ShopManagerScript : MonoBehaviour
 		{
 			HttpWebRequest httpWRQ = (HttpWebRequest)WebRequest.Create("http://open.baidu.com/special/time/");
 			httpWRQ.Headers.Add("content", "text/html; charset=gbk");
-			HttpWebResponse httpWoRQ = (HttpWebResponse)httpWRQ.GetResponse();
-			System.IO.Stream stream = httpWoRQ.GetResponseStream();
-			System.IO.StreamReader streamReader = new System.IO.StreamReader(stream, System.Text.Encoding.GetEncoding("gbk"));
+			using HttpWebResponse httpWoRQ = (HttpWebResponse)httpWRQ.GetResponse();
+			using System.IO.Stream stream = httpWoRQ.GetResponseStream();
+			using System.IO.StreamReader streamReader = new System.IO.StreamReader(stream, System.Text.Encoding.GetEncoding("gbk"));
 			string html = streamReader.ReadToEnd();
 			Func<string, string> regCallback = p =>
 			{

@@ -404,11 +404,11 @@ public class SoundManager : SingletonMonoBehaviour<SoundManager>
 
     public void BGMFadeOut(float tf)
     {
-        // Only the loop source follows the tween, and volume.BGM is overwritten too, so the stored
+        // Both BGM sources follow the tween, and volume.BGM is overwritten too, so the stored
         // setting ends at 0 after a fade-out.
         DG.Tweening.DOTween.To(() => volume.BGM, num =>
         {
-            BGMLoopsource.volume = volume.BGM = num;
+            BGMLoopsource.volume = BGMIntrosource.volume = volume.BGM = num;
         }, 0f, tf);
     }
 
@@ -417,7 +417,7 @@ public class SoundManager : SingletonMonoBehaviour<SoundManager>
         // Always fades to 0.5, not to the volume the player had set before.
         DG.Tweening.DOTween.To(() => volume.BGM, num =>
         {
-            BGMLoopsource.volume = volume.BGM = num;
+            BGMLoopsource.volume = BGMIntrosource.volume = volume.BGM = num;
         }, 0.5f, tf);
     }
 }

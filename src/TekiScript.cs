@@ -1081,11 +1081,10 @@ public class TekiScript : MonoBehaviour
     //====================================
     private void Create3Way(int atkno) {
 
-        // Angles and vectors must pair by index. The spread is uneven, -15° and +25°, while the
-        // vectors are symmetric (±0.422, -0.9), so the visual and actual paths differ slightly.
+        // Angles and vectors must pair by index: ±25° for the vectors (±0.422, -0.9).
         float[] rots = new float[]
         {
-            180 - 15,
+            180 - 25,
             180,
             180 + 25
         };
@@ -1307,6 +1306,8 @@ public class TekiScript : MonoBehaviour
     {
 
         MoveStop();
+        // The charge moves again, so the freeze at clear or game over is still to come.
+        DoMoveStopFlg = false;
 
         // This is the post the charge returns to. It is taken after MoveStop, so it is the current
         // position, not the wander target.
@@ -1327,7 +1328,7 @@ public class TekiScript : MonoBehaviour
         float P_X_Y = P_vec.x / P_vec.y;
 
         Vector3 endvec = new Vector3(this.gameObject.transform.localPosition.x - BX,
-            -6f + this.gameObject.transform.parent.localPosition.y,
+            -6f - this.gameObject.transform.parent.localPosition.y,
             this.gameObject.transform.localPosition.z);
 
         MoveAtkFlg = true;
@@ -1364,17 +1365,18 @@ public class TekiScript : MonoBehaviour
     private void RunAtkStart(int atkno) {
 
         MoveStop();
+        DoMoveStopFlg = false;
 
         ModoruPos = this.gameObject.transform.localPosition;
 
 
         Vector3 endvec = this.gameObject.transform.localPosition;
 
-        endvec.y = -6 + this.gameObject.transform.parent.localPosition.y;
+        endvec.y = -6 - this.gameObject.transform.parent.localPosition.y;
 
         MoveAtkFlg = true;
         // This is the distance from the local y down to -6. It ignores the parent offset that
-        // endvec adds.
+        // endvec takes off.
         float kyori = 6f + this.gameObject.transform.localPosition.y;
         float time = (BaseTekiSc.AtkData[atkno].Speed * 0.1f) * kyori;
 

@@ -157,13 +157,16 @@ public class TekiTamaScript : MonoBehaviour {
         {
             Vector3 pos = gameObject.transform.position;
             pos.z = 0.0f;
-            // Uses TekiSc, so a bullet set up with a null enemy throws here. Pool slot 2 may be
+            // The hit effect comes from the enemy's pool slot 2, so a bullet set up with a null enemy
+            // shows none. "is not null" still reads a destroyed enemy's fields. The slot may be
             // empty, hence the null check.
-            GameObject SaveObj = TekiSc.RunMSc.PlayerPoolObj[2].GetInstance();
+            GameObject SaveObj = TekiSc is not null ? TekiSc.RunMSc.PlayerPoolObj[2].GetInstance() : null;
             if (SaveObj != null)
             {
                 SaveObj.transform.position = pos;
             }
+            GetComponent<Collider2D>().enabled = false;
+            HitFlg = true;
             // No return follows, so the block checks below still run in this frame.
             Destroy(gameObject);
         }
@@ -195,9 +198,8 @@ public class TekiTamaScript : MonoBehaviour {
     // Update is called once per frame
 	void Update () {
         if (HitFlg) return;
-        // TekiSc itself is dereferenced here, so every bullet needs an enemy set before its first
-        // Update.
-        if (TekiSc.RunMSc != null)
+        // A bullet set up with a null enemy skips the area-change check.
+        if (TekiSc is not null && TekiSc.RunMSc != null)
         {
             if (TekiSc.RunMSc.GameStatus == EN_GAME_STATUS.AREA_CHANGE)
             {

@@ -9,6 +9,8 @@ public class UnEnableTimeScript : MonoBehaviour {
 
     void OnEnable()
     {
+        // A timer left from an earlier enable would turn the object off too soon.
+        CancelInvoke("DisableFunc");
         Invoke("DisableFunc", UnEnableTime);
     }
 

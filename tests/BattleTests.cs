@@ -133,6 +133,14 @@ public class BattleTests : GameTest
         Assert.Equal(EN_PLAYER_STATUS.RUN, girl.Player_Status);
         Assert.Equal(2.15f, girl.transform.position.x, 2);
         Assert.False(gauge.gameObject.activeInHierarchy);
+
+        // a hit mid-attack resumes the jump as a jump, and the damage pose gives way to it
+        Do("down TapGamen", "up TapGamen", "wait 0.3", "down TapGamen", "wait 0.2");
+        Assert.Equal(EN_PLAYER_STATUS.ATK, girl.Player_Status);
+        girl.HpChange(-1);
+        Assert.Equal(EN_PLAYER_STATUS.JUMP, girl.Player_Status);
+        Do("wait 0.55");
+        Assert.Equal("anime_Jump", girl.SSRoot_Anime.TableAnimation[Get<int>(girl.SSRoot_Anime, "indexAnimation")].Name);
     }
 
     [Fact]
@@ -143,6 +151,11 @@ public class BattleTests : GameTest
         foreach (TekiScript t in Fighting) t.TekiAtkCt = 0;
         Do("wait 1");
         Assert.NotEmpty(Object.FindObjectsOfType<TekiTamaScript>());
+        TekiTamaScript loose = Object.FindObjectsOfType<TekiTamaScript>()[0];
+        loose.SetTamaData(null, Vector3.down, 2);
+        float y = loose.transform.position.y;
+        Do("wait 0.1");
+        Assert.True(loose.transform.position.y < y);
         TekiScript centre = Fighting.OrderBy(t => Mathf.Abs(t.transform.position.x)).First();
         for (int i = 0; i < 3 && centre.Teki_Status < EN_TEKI_STATUS.DIE; i++) AttackOver(centre.transform.position.x);
         Assert.True(centre.Teki_Status >= EN_TEKI_STATUS.DIE);
@@ -177,6 +190,8 @@ public class BattleTests : GameTest
     {
         Battle(0, g => g.ItemLv[(int)EN_ITEM_KIND.EN_ATK_UP1] = 1);
         Assert.Equal(11, Girl.Atk, 3);
+        Girl.PowerUpChange(-1);
+        Assert.Equal(0, Girl.PowerUpLv);
         Drop(EN_POOL_OBJ.EXP_ITEM, 10);
         Assert.Contains("UICanvas/PlayerLvLabel: 2", Screen);
         Assert.NotNull(Find("Player/LevelUpAnime"));
@@ -401,6 +416,17 @@ public class BattleTests : GameTest
         run.CheckTakaraDrop(Vector3.zero);
         run.CheckTakaraDrop(Vector3.zero);
         Assert.Equal(5, run.TakaraCt);
+    }
+
+    [Fact]
+    public void TheOldWaveSwitchedOffIsTheCurrentStages()
+    {
+        RunManagerScript run = Battle();
+        GameObject live = Area.StageDatas[0].WaveObj[0], old = Area.StageDatas[1].WaveObj[0];
+        run.LocalStageNo = Area.WaveNo = 1;
+        Area.NotActiveOldWaveObj();
+        Assert.True(live.activeSelf);
+        Assert.Equal(new Vector3(30, 0, 0), old.transform.localPosition);
     }
 
     [Fact]

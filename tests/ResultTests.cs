@@ -167,6 +167,10 @@ public class ResultTests : GameTest
         Assert.Null(Find(Story));
         Assert.Contains(Popup + "/Title: 区域解锁", Screen);
         Assert.Equal(1, Save.GetProperty("StageClearNo").GetInt32());
+
+        Result(100, 900, p => { p.GameData.StageClearNo = 62; p.KonkaiClearStageNo = 65; });
+        Assert.Null(Find(Story));
+        Assert.Equal(65, Save.GetProperty("StageClearNo").GetInt32());
     }
 
     [Fact]

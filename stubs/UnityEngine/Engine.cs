@@ -192,7 +192,7 @@ namespace UnityEngine
                 comp.m_go.m_components.Remove(comp);
                 return;
             }
-            GameObject go = (GameObject)obj;
+            if (!(obj is GameObject go)) { obj.m_destroyed = true; return; }
             if (go.activeInHierarchy) Deactivate(go);
             DestroyTree(go);
             go.transform.m_parent?.m_children.Remove(go.transform);

@@ -158,15 +158,20 @@ namespace UnityEngine
         {
             MethodInfo m = Engine.FindMethod(GetType(), methodName, value == null ? -1 : 1);
             object[] args = m.GetParameters().Length == 1 ? new[] { value } : null;
-            return Engine.StartCoroutine(this, (IEnumerator)m.Invoke(this, args));
+            Coroutine co = Engine.StartCoroutine(this, (IEnumerator)m.Invoke(this, args));
+            if (co != null) co.method = methodName;
+            return co;
         }
+        public void StopCoroutine(string methodName) { foreach (Coroutine co in Engine.coroutines) if (co.owner == this && co.method == methodName) co.done = true; }
         public void Invoke(string methodName, float time) { Engine.invokes.Add((this, methodName, Time.time + time)); }
+        public void CancelInvoke(string methodName) { Engine.invokes.RemoveAll(i => i.owner == this && i.method == methodName); }
     }
 
     public class YieldInstruction { }
     public sealed class Coroutine : YieldInstruction
     {
         internal MonoBehaviour owner;
+        internal string method;
         internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
         internal object waitFor;
         internal bool done;

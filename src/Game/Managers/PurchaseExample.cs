@@ -215,6 +215,7 @@ namespace Game.Managers
             // A factor of 1 captures at the native screen resolution.
             Texture2D screenShot = ScreenCapture.CaptureScreenshotAsTexture(1);
             byte[] datas = screenShot.EncodeToJPG();
+            Destroy(screenShot);
             System.IO.File.WriteAllBytes(vpath + "/screencapture.jpg", datas);
             yield return new WaitForEndOfFrame();
             yield return new WaitForSeconds(0.2f);
