@@ -140,7 +140,7 @@ public class BattleTests : GameTest
         girl.HpChange(-1);
         Assert.Equal(EN_PLAYER_STATUS.JUMP, girl.Player_Status);
         Do("wait 0.55");
-        Assert.Equal("anime_Jump", girl.SSRoot_Anime.TableAnimation[Get<int>(girl.SSRoot_Anime, "indexAnimation")].Name);
+        Assert.Equal("anime_Jump", Playing(girl.SSRoot_Anime));
     }
 
     [Fact]

@@ -36,6 +36,8 @@ public abstract class GameTest : IDisposable
     protected static GameObject Find(string name) => GameObject.Find(name);
     /// <summary>A field the scene does not show, read as the inspector would.</summary>
     protected static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(o);
+    /// <summary>The name of the animation a SpriteStudio root is playing.</summary>
+    protected static string Playing(Script_SpriteStudio_Root root) => root.TableAnimation[Get<int>(root, "indexAnimation")].Name;
 
     /// <summary>Writes a save as if earlier plays had made it: a launch creates it, change edits it.</summary>
     protected void Saved(Action<GameDataClass> change)

@@ -34,7 +34,7 @@ public class ResultTests : GameTest
         return Scene;
     }
 
-    string Face() => Rm.PAnimeSS_Root.TableAnimation[Get<int>(Rm.PAnimeSS_Root, "indexAnimation")].Name;
+    string Face() => Playing(Rm.PAnimeSS_Root);
     JsonElement Save => JsonDocument.Parse(File.ReadAllText(Path.Combine(Data, "GameData.json"))).RootElement;
     static Transform Row(int i) => Children(Rows)[i];
     static string[] Titles() => Find(Rows)?.transform.Cast<Transform>().Select(r => r.Find("Title").GetComponent<TMPro.TextMeshProUGUI>().text).ToArray() ?? new string[0];
