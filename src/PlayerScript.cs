@@ -298,9 +298,9 @@ public class PlayerScript : MonoBehaviour
                 // the remaining time, in tenths of a second, is even. For example, 0.95 s left
                 // gives 9, so the sprite is visible; 0.85 s gives 8, so it is hidden.
                 MutekiTime -= Time.deltaTime;
-                int a = (int)(MutekiTime * 10);
+                int tenths = (int)(MutekiTime * 10);
                 //偶数で非表示、奇数で表示、点滅の表現
-                if (a % 2 == 0)
+                if (tenths % 2 == 0)
                 {
                     SSRoot_Anime.HideSetForce(-1, true);
                 }
@@ -361,8 +361,8 @@ public class PlayerScript : MonoBehaviour
     {
         // The order of AnimeName must match EN_PLAYER_ANIME, because AtkAnimeStart and
         // DamageUketaAnimeStart index AnimeNo by that enum.
-        AnimeNo = new int[6];
-        for (int i = 0; i < 6; i++)
+        AnimeNo = new int[(int)EN_PLAYER_ANIME.ANIME_COUNT];
+        for (int i = 0; i < (int)EN_PLAYER_ANIME.ANIME_COUNT; i++)
         {
             AnimeNo[i] = SSRoot_Anime.IndexGetAnimation(AnimeName[i]);
         }
@@ -478,7 +478,7 @@ public class PlayerScript : MonoBehaviour
     private void RunAnimeStart()
     {
         Player_Anime = EN_PLAYER_ANIME.RUN;
-        SSRoot_Anime.AnimationPlay(AnimeNo[0], 0, -1, 1f);
+        SSRoot_Anime.AnimationPlay(AnimeNo[(int)EN_PLAYER_ANIME.RUN], 0, -1, 1f);
         MutekiAnime_Flg = false;
     }
 
@@ -488,7 +488,7 @@ public class PlayerScript : MonoBehaviour
     private void JumpAnimeStart()
     {
         Player_Anime = EN_PLAYER_ANIME.JUMP;
-        SSRoot_Anime.AnimationPlay(AnimeNo[1], 0, -1, 1f);
+        SSRoot_Anime.AnimationPlay(AnimeNo[(int)EN_PLAYER_ANIME.JUMP], 0, -1, 1f);
         MutekiAnime_Flg = false;
     }
 
@@ -528,7 +528,7 @@ public class PlayerScript : MonoBehaviour
     private void DieAnimeStart()
     {
         Player_Anime = EN_PLAYER_ANIME.DIE;
-        SSRoot_Anime.AnimationPlay(AnimeNo[5], 1, -1, 1f);
+        SSRoot_Anime.AnimationPlay(AnimeNo[(int)EN_PLAYER_ANIME.DIE], 1, -1, 1f);
         MutekiAnime_Flg = false;
     }
 
@@ -612,15 +612,15 @@ public class PlayerScript : MonoBehaviour
     {
         // The shot sound is chosen by companion kind in groups of three: 1–3, 4–6, and 7–9. Any
         // other value uses the special sound.
-        if (1 <= (int)RunMSc.AnimaKind && (int)RunMSc.AnimaKind <= 3)
+        if (EN_ANIMA_KIND.EN_NORMAL_LV1 <= RunMSc.AnimaKind && RunMSc.AnimaKind <= EN_ANIMA_KIND.EN_NORMAL_LV3)
         {
             SingletonMonoBehaviour<SoundManager>.Instance.PlaySE(EN_SE_SYSTEM.SE_ATK_NORMAL);
         }
-        else if (4 <= (int)RunMSc.AnimaKind && (int)RunMSc.AnimaKind <= 6)
+        else if (EN_ANIMA_KIND.EN_KAKUSAN_LV1 <= RunMSc.AnimaKind && RunMSc.AnimaKind <= EN_ANIMA_KIND.EN_KAKUSAN_LV3)
         {
             SingletonMonoBehaviour<SoundManager>.Instance.PlaySE(EN_SE_SYSTEM.SE_ATK_KAKUSAN);
         }
-        else if (7 <= (int)RunMSc.AnimaKind && (int)RunMSc.AnimaKind <= 9)
+        else if (EN_ANIMA_KIND.EN_BIG_LV1 <= RunMSc.AnimaKind && RunMSc.AnimaKind <= EN_ANIMA_KIND.EN_BIG_LV3)
         {
             SingletonMonoBehaviour<SoundManager>.Instance.PlaySE(EN_SE_SYSTEM.SE_ATK_BIG);
         }
@@ -634,7 +634,7 @@ public class PlayerScript : MonoBehaviour
         pos.z = 0;
         // Player bullet pools start at index 8 and are offset by the power-up level. For example,
         // level 2 uses pool 10. A null result means that pool is exhausted.
-        GameObject clone = RunMSc.PlayerPoolObj[8 + PowerUpLv].GetInstance();
+        GameObject clone = RunMSc.PlayerPoolObj[(int)EN_POOL_OBJ.PLAYER_TAMA_P1 + PowerUpLv].GetInstance();
         if (clone != null)
         {
             clone.transform.position = pos;
@@ -975,7 +975,7 @@ public class PlayerScript : MonoBehaviour
     /// </summary>
     private void DrawAnimaExp()
     {
-        RunMSc.SetAnimaExpSlider(1 - (float)((double)PDataMSc.GameData.NextAnimaLvExp / (double)ExAnimaLvData[PDataMSc.GameData.AnimaLv].NextExp));
+        RunMSc.SetAnimaExpSlider(1 - (float)((double)PDataMSc.GameData.NextAnimaLvExp / ExAnimaLvData[PDataMSc.GameData.AnimaLv].NextExp));
     }
 
     /// <summary>

@@ -178,16 +178,16 @@ public class PlayerTamaScript : MonoBehaviour
                     {
                         HitDraw(TekiHitBai_sc.HitType);
 
-                        double tmp = 1;
+                        double weak_bai = 1;
                         if (TekiHitBai_sc.HitType == EN_HIT_TYPE.WEAK)
                         {
                             //?U?????パ?b?V?u?X?L??
-                            tmp *= 1 + PSc.PDataMSc.Passive_Data[8];
+                            weak_bai *= 1 + PSc.PDataMSc.Passive_Data[(int)EN_PASSIVE_KIND.EN_WEAK_ATK_UP];
                         }
 
                         // Damage already includes DamageBai. For example, Damage 10, HitBai 2 and
-                        // Passive_Data[8] 0.5 on a weak spot give 10 * 2 * 1.5 = 30.
-                        TekiHitBai_sc.MyBaseTekiScript.MyTekiSc.DamageUketa(Damage * TekiHitBai_sc.HitBai * tmp, DamageKeisuu);
+                        // an EN_WEAK_ATK_UP passive of 0.5 on a weak spot give 10 * 2 * 1.5 = 30.
+                        TekiHitBai_sc.MyBaseTekiScript.MyTekiSc.DamageUketa(Damage * TekiHitBai_sc.HitBai * weak_bai, DamageKeisuu);
                     }
 
                     
@@ -234,18 +234,18 @@ public class PlayerTamaScript : MonoBehaviour
         {
             // HARD uses pool 7, WEAK uses pool 3 and everything else uses pool 2. If the pool
             // returns null, no effect is shown.
-            instance = PSc.RunMSc.PlayerPoolObj[7].GetInstance();
+            instance = PSc.RunMSc.PlayerPoolObj[(int)EN_POOL_OBJ.HIT_KATAI].GetInstance();
         }
         else if (h_type == EN_HIT_TYPE.WEAK)
         {
             //?U????????
             SingletonMonoBehaviour<SoundManager>.Instance.PlaySE(EN_SE_SYSTEM.SE_ATK_HIT, false);
 
-            instance = PSc.RunMSc.PlayerPoolObj[3].GetInstance();
+            instance = PSc.RunMSc.PlayerPoolObj[(int)EN_POOL_OBJ.HIT_WEEK].GetInstance();
         }
         else
         {
-            instance = PSc.RunMSc.PlayerPoolObj[2].GetInstance();
+            instance = PSc.RunMSc.PlayerPoolObj[(int)EN_POOL_OBJ.HIT].GetInstance();
         }
 
         if (instance != null)
@@ -264,17 +264,17 @@ public class PlayerTamaScript : MonoBehaviour
         GameObject instance;
         if (h_type == EN_HIT_TYPE.HARD)
         {
-            instance = PSc.RunMSc.PlayerPoolObj[7].GetInstance();
+            instance = PSc.RunMSc.PlayerPoolObj[(int)EN_POOL_OBJ.HIT_KATAI].GetInstance();
         }
         else if (h_type == EN_HIT_TYPE.WEAK)
         {
             //?U????????
             SingletonMonoBehaviour<SoundManager>.Instance.PlaySE(EN_SE_SYSTEM.SE_ATK_HIT, false);
-            instance = PSc.RunMSc.PlayerPoolObj[3].GetInstance();
+            instance = PSc.RunMSc.PlayerPoolObj[(int)EN_POOL_OBJ.HIT_WEEK].GetInstance();
         }
         else
         {
-            instance = PSc.RunMSc.PlayerPoolObj[2].GetInstance();
+            instance = PSc.RunMSc.PlayerPoolObj[(int)EN_POOL_OBJ.HIT].GetInstance();
         }
 
 
@@ -299,15 +299,15 @@ public class PlayerTamaScript : MonoBehaviour
         GameObject instance;
         if (h_type == EN_HIT_TYPE.HARD)
         {
-            instance = PSc.RunMSc.PlayerPoolObj[7].GetInstance();
+            instance = PSc.RunMSc.PlayerPoolObj[(int)EN_POOL_OBJ.HIT_KATAI].GetInstance();
         }
         else if (h_type == EN_HIT_TYPE.WEAK)
         {
-            instance = PSc.RunMSc.PlayerPoolObj[3].GetInstance();
+            instance = PSc.RunMSc.PlayerPoolObj[(int)EN_POOL_OBJ.HIT_WEEK].GetInstance();
         }
         else
         {
-            instance = PSc.RunMSc.PlayerPoolObj[2].GetInstance();
+            instance = PSc.RunMSc.PlayerPoolObj[(int)EN_POOL_OBJ.HIT].GetInstance();
         }
 
 

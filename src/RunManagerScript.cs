@@ -9,7 +9,7 @@ using DG.Tweening;
 
 /// <summary>
 /// Drives one play session as a state machine on GameStatus. Several checks compare the enum by
-/// order ("&gt;= GAMEOVER", "7..10"), so the declaration order of EN_GAME_STATUS must stay as it is.
+/// order ("&gt;= GAMEOVER", "STAGE_TEXT..RUN_END"), so the declaration order of EN_GAME_STATUS must stay as it is.
 /// </summary>
 public class RunManagerScript : MonoBehaviour{
 
@@ -193,7 +193,7 @@ public class RunManagerScript : MonoBehaviour{
     }
 
     void Start(){
-        bool skin_kousin = false;
+        bool save_flg = false;
 
         SingletonMonoBehaviour<AdManager>.Instance.HideCustomBanner();
         SingletonMonoBehaviour<AdManager>.Instance.KakinDialogFlg = false;
@@ -226,11 +226,11 @@ public class RunManagerScript : MonoBehaviour{
         // The ad bonus is consumed once. It is cleared and saved right away so it cannot carry
         // over to the next battle, while KoukokuKouka keeps the value for this run.
         if ( PDataMSc.GameData.NextBattleKoukokuKind != EN_DOUGAKOUKOKU_KIND.NON ){
-            skin_kousin = true;
+            save_flg = true;
             PDataMSc.GameData.NextBattleKoukokuKind = EN_DOUGAKOUKOKU_KIND.NON;
         }
 
-        if ( skin_kousin ){
+        if ( save_flg ){
             PDataMSc.SaveData();
         }
 
@@ -266,77 +266,77 @@ public class RunManagerScript : MonoBehaviour{
     void SetPoolData(){
         // Pool layout: 0..7 from PrePoolObj, 8..12 the five barrel bullet sources, 13 onward the
         // anima bullets. 23 slots leave room for at most 10 anima bullet prefabs.
-        PlayerPoolObj = new PoolScript[23];
-        PlayerPoolObj[0] = PoolScript.GetObjectPool(PrePoolObj[0], 50, 30, 30);
-        PlayerPoolObj[1] = PoolScript.GetObjectPool(PrePoolObj[1], 40, 30, 30);
-        PlayerPoolObj[2] = PoolScript.GetObjectPool(PrePoolObj[2], 80, 50, 30);
-        PlayerPoolObj[3] = PoolScript.GetObjectPool(PrePoolObj[3], 20, 10, 30);
-        PlayerPoolObj[4] = PoolScript.GetObjectPool(PrePoolObj[4],  3,  2, 30);
-        PlayerPoolObj[5] = PoolScript.GetObjectPool(PrePoolObj[5],  8,  3, 30);
-        PlayerPoolObj[6] = PoolScript.GetObjectPool(PrePoolObj[6], 30, 15, 30);
-        PlayerPoolObj[7] = PoolScript.GetObjectPool(PrePoolObj[7], 50, 30, 30);
+        PlayerPoolObj = new PoolScript[(int)EN_POOL_OBJ.POOL_MAX_COUNT];
+        PlayerPoolObj[(int)EN_POOL_OBJ.EXP_ITEM] = PoolScript.GetObjectPool(PrePoolObj[(int)EN_POOL_OBJ.EXP_ITEM], 50, 30, 30);
+        PlayerPoolObj[(int)EN_POOL_OBJ.ESA_ITEM] = PoolScript.GetObjectPool(PrePoolObj[(int)EN_POOL_OBJ.ESA_ITEM], 40, 30, 30);
+        PlayerPoolObj[(int)EN_POOL_OBJ.HIT] = PoolScript.GetObjectPool(PrePoolObj[(int)EN_POOL_OBJ.HIT], 80, 50, 30);
+        PlayerPoolObj[(int)EN_POOL_OBJ.HIT_WEEK] = PoolScript.GetObjectPool(PrePoolObj[(int)EN_POOL_OBJ.HIT_WEEK], 20, 10, 30);
+        PlayerPoolObj[(int)EN_POOL_OBJ.POWERUP] = PoolScript.GetObjectPool(PrePoolObj[(int)EN_POOL_OBJ.POWERUP],  3,  2, 30);
+        PlayerPoolObj[(int)EN_POOL_OBJ.KAYAKUDARU] = PoolScript.GetObjectPool(PrePoolObj[(int)EN_POOL_OBJ.KAYAKUDARU],  8,  3, 30);
+        PlayerPoolObj[(int)EN_POOL_OBJ.ESA3_ITEM] = PoolScript.GetObjectPool(PrePoolObj[(int)EN_POOL_OBJ.ESA3_ITEM], 30, 15, 30);
+        PlayerPoolObj[(int)EN_POOL_OBJ.HIT_KATAI] = PoolScript.GetObjectPool(PrePoolObj[(int)EN_POOL_OBJ.HIT_KATAI], 50, 30, 30);
         for(int i = 0; i < 5; i++){
-            PlayerPoolObj[8 + i] = PoolScript.GetObjectPool(PTamaMotoSc.PreTamaMotoObj[i], 40, 20, 30);
+            PlayerPoolObj[(int)EN_POOL_OBJ.PLAYER_TAMA_P1 + i] = PoolScript.GetObjectPool(PTamaMotoSc.PreTamaMotoObj[i], 40, 20, 30);
         }
         for(int i = 0; i < PreAnimaTamaMotoObj.Length; i++){
-            PlayerPoolObj[13 + i] = PoolScript.GetObjectPool(PreAnimaTamaMotoObj[i], 30, 10, 30);
+            PlayerPoolObj[(int)EN_POOL_OBJ.ANIMA_TAMA_P1 + i] = PoolScript.GetObjectPool(PreAnimaTamaMotoObj[i], 30, 10, 30);
         }
         // Pre-warming step. Taking instances here and parking them off screen at (-20,-20) creates
         // the objects before play. Those with UnEnableTimeScript are told to disable themselves so
         // they go back to the pool.
         Vector3 pos = new Vector3(-20, -20, 0);
         int first_ct;
-        // With an ad bonus active, 30 objects of pool 0 are created up front instead of 3.
+        // With an ad bonus active, 30 objects of the exp pool are created up front instead of 3.
         if ( KoukokuKouka != EN_DOUGAKOUKOKU_KIND.NON ){
             first_ct = 30;
         } else {
             first_ct = 3;
         }
         for(int i = 0; i < first_ct; i++){
-            GameObject obj = PlayerPoolObj[0].GetInstance();
+            GameObject obj = PlayerPoolObj[(int)EN_POOL_OBJ.EXP_ITEM].GetInstance();
             obj.transform.position = pos;
         }
         for(int i = 0; i < 20; i++){
-            GameObject obj = PlayerPoolObj[1].GetInstance();
+            GameObject obj = PlayerPoolObj[(int)EN_POOL_OBJ.ESA_ITEM].GetInstance();
             obj.transform.position = pos;
         }
         for(int i = 0; i < 10; i++){
-            GameObject obj = PlayerPoolObj[6].GetInstance();
+            GameObject obj = PlayerPoolObj[(int)EN_POOL_OBJ.ESA3_ITEM].GetInstance();
             obj.transform.position = pos;
         }
         for(int i = 0; i < 30; i++){
-            GameObject obj = PlayerPoolObj[2].GetInstance();
+            GameObject obj = PlayerPoolObj[(int)EN_POOL_OBJ.HIT].GetInstance();
             obj.transform.position = pos;
             obj.GetComponent<UnEnableTimeScript>().NextDisabele();
 
-            obj = PlayerPoolObj[7].GetInstance();
+            obj = PlayerPoolObj[(int)EN_POOL_OBJ.HIT_KATAI].GetInstance();
             obj.transform.position = pos;
             obj.GetComponent<UnEnableTimeScript>().NextDisabele();
         }
         for(int i = 0; i < 10; i++){
-            GameObject obj = PlayerPoolObj[3].GetInstance();
+            GameObject obj = PlayerPoolObj[(int)EN_POOL_OBJ.HIT_WEEK].GetInstance();
             obj.transform.position = pos;
             obj.GetComponent<UnEnableTimeScript>().NextDisabele();
         }
         // The single pooled objects are created and switched off at once, so they are ready
         // without being shown.
-        GameObject GMS = PlayerPoolObj[4].GetInstance();
+        GameObject GMS = PlayerPoolObj[(int)EN_POOL_OBJ.POWERUP].GetInstance();
         GMS.SetActive(false);
 
-        GMS = PlayerPoolObj[5].GetInstance();
+        GMS = PlayerPoolObj[(int)EN_POOL_OBJ.KAYAKUDARU].GetInstance();
         GMS.SetActive(false);
 
         //火薬ダルの弾
         for(int i = 0; i < 5; i++){
             for(int c = 0; c < 30; c++){
-                GameObject obj = PlayerPoolObj[8 + i].GetInstance();
+                GameObject obj = PlayerPoolObj[(int)EN_POOL_OBJ.PLAYER_TAMA_P1 + i].GetInstance();
                 obj.transform.position = pos;
             }
         }
         //アニマの弾
         int Pt = PDataMSc.ExAnimaLvData.param[(int)AnimaKind].AtkPatarn;
         for(int i = 0; i < 15; i++){
-            GMS = PlayerPoolObj[13 + Pt].GetInstance();
+            GMS = PlayerPoolObj[(int)EN_POOL_OBJ.ANIMA_TAMA_P1 + Pt].GetInstance();
             GMS.transform.position = pos;
         }
 
@@ -642,13 +642,13 @@ public class RunManagerScript : MonoBehaviour{
         if( stage_no == KayakuDaruStageNo ){
             if(wave_no == KayakuDaruWaveNo){
 
-                GameObject work_SC = PlayerPoolObj[5].GetInstance();
-                if( work_SC != null){
+                GameObject taru_obj = PlayerPoolObj[(int)EN_POOL_OBJ.KAYAKUDARU].GetInstance();
+                if( taru_obj != null){
                     // Barrel damage = Atk x power-up factor x (1 + passive). Example: Atk 100,
                     // PowerUpLv 2, passive 0.1 gives 100 x 1.4 x 1.1 = 154.
                     double p_atk = PlayerSc.Atk * TaruPowerupHosei[ PlayerSc.PowerUpLv ];
-                    p_atk *= (float)(1 + PDataMSc.Passive_Data[10]);
-                    work_SC.GetComponent<TaruScript>().SetTaruData( p_atk , PlayerSc.AtkKeisuu, gameObject);
+                    p_atk *= (float)(1 + PDataMSc.Passive_Data[(int)EN_PASSIVE_KIND.EN_TARU_ATK_UP]);
+                    taru_obj.GetComponent<TaruScript>().SetTaruData( p_atk , PlayerSc.AtkKeisuu, gameObject);
                 } else {
                     Debug.LogError("火薬ダルがプールに不足");
                 }
@@ -725,7 +725,7 @@ public class RunManagerScript : MonoBehaviour{
                 break;
             }
             kaku_w = kaku[i] * PDataMSc.ExAnimaData.param[(int)AnimaKind].ItemDropUp
-                                * (float)(1 + PDataMSc.Passive_Data[11]);
+                                * (float)(1 + PDataMSc.Passive_Data[(int)EN_PASSIVE_KIND.EN_TAKARA_KAKU_UP]);
             kakuritu_hikaku += kaku_w;
             if ( kakuritu_hikaku <= 0 ){
                 break;
@@ -752,26 +752,26 @@ public class RunManagerScript : MonoBehaviour{
         return hakko;
     }
     public void CheckTakaraDrop( Vector3 pos, bool rare_flg = false ){
-        EN_ITEM_KIND dark_skin = EN_ITEM_KIND.EN_NON_ITEM;
+        EN_ITEM_KIND drop_skin = EN_ITEM_KIND.EN_NON_ITEM;
 
         // At most 5 chests per run, matching the 5 DropSkin and TakaraSc slots.
         if ( TakaraCt >= 5 ) //宝箱が５個目以上は出さない
             return;
 
         if ( !MugenFlg ){
-            dark_skin = DropSkinData( PDataMSc.ExStageTakaraData.param[ StageNo ].DropItems
+            drop_skin = DropSkinData( PDataMSc.ExStageTakaraData.param[ StageNo ].DropItems
                                     , PDataMSc.ExStageTakaraData.param[ StageNo ].DropKaku
                                     , false );
         } else {
             // Endless drop tables repeat every 60 stages. Example: StageNo 130 uses entry 10.
             int m_no = StageNo % 60;
-            dark_skin = DropSkinData( PDataMSc.ExShuukaiData.param[m_no].DropItems
+            drop_skin = DropSkinData( PDataMSc.ExShuukaiData.param[m_no].DropItems
                                     , PDataMSc.ExShuukaiData.param[m_no].DropKaku
                                     , false );
         }
 
-        if ( dark_skin != EN_ITEM_KIND.EN_NON_ITEM ){
-            DropSkin[ TakaraCt ] = dark_skin;
+        if ( drop_skin != EN_ITEM_KIND.EN_NON_ITEM ){
+            DropSkin[ TakaraCt ] = drop_skin;
             TakaraSc[ TakaraCt ].TakaraStart( pos );
 
             TakaraCt++;
@@ -779,8 +779,8 @@ public class RunManagerScript : MonoBehaviour{
     }
 
     public bool ReqHaikeiMove(){
-        // Statuses 7..10 and GAMECLEAR, by enum order, keep the background moving.
-        if ( 7 <= (int)GameStatus && (int)GameStatus <= 10 || GameStatus == EN_GAME_STATUS.GAMECLEAR ){
+        // Statuses STAGE_TEXT..RUN_END and GAMECLEAR, by enum order, keep the background moving.
+        if ( EN_GAME_STATUS.STAGE_TEXT <= GameStatus && GameStatus <= EN_GAME_STATUS.RUN_END || GameStatus == EN_GAME_STATUS.GAMECLEAR ){
             return true;
         }
 

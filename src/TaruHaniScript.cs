@@ -45,9 +45,9 @@ public class TaruHaniScript : MonoBehaviour {
         ts.MyBaseTekiScript.MyTekiSc.TaruHitKaijyo = 0.5f;
         Vector3 _pos = ts.MyBaseTekiScript.MyTekiSc.gameObject.transform.position;
         _pos.z = 0f;
-        // Pool slot 2 supplies the hit effect; when the pool is empty the effect is skipped but
+        // The HIT pool supplies the hit effect; when the pool is empty the effect is skipped but
         // damage still applies.
-        GameObject _obj = TaruSc.RunMSc.PlayerPoolObj[2].GetInstance();
+        GameObject _obj = TaruSc.RunMSc.PlayerPoolObj[(int)EN_POOL_OBJ.HIT].GetInstance();
         if (_obj != null) {
           _obj.transform.position = _pos;
         }

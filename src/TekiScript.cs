@@ -459,7 +459,7 @@ public class TekiScript : MonoBehaviour
     private void SetExp(){
         GetExp = BaseExp;
         // Passive slot 6 is a fractional bonus. Example: BaseExp 5 with 0.2 gives 6.
-        GetExp *= (1.0d + RunMSc.PDataMSc.Passive_Data[6]);
+        GetExp *= (1.0d + RunMSc.PDataMSc.Passive_Data[(int)EN_PASSIVE_KIND.EN_EXP_UP]);
     }
     //====================================
     //====================================
@@ -474,10 +474,9 @@ public class TekiScript : MonoBehaviour
         if(EsaNum != 0) {
             // Passive slot 7 is a probability, 0..1, of one extra food drop. It is rolled only
             // when some food is due.
-            float esa_resut = (float)(RunMSc.PDataMSc.Passive_Data[7]);
+            float esa_resut = (float)(RunMSc.PDataMSc.Passive_Data[(int)EN_PASSIVE_KIND.EN_ESA_DROP_UP]);
             if(esa_resut > 0f) {
-                float keisuu = Random.Range(0f, 1f);
-                if(keisuu < esa_resut) {
+                if(Random.Range(0f, 1f) < esa_resut) {
                     EsaNum += 1;
                 }
             }
@@ -739,7 +738,7 @@ public class TekiScript : MonoBehaviour
             // 12. A minimum of 1 each keeps them from dropping as zero.
             int tama_ct = TekiExpNum[(int)BaseTekiSc.TekiType];
 
-            long exp_num = (long)(GetExp * 2.0d / (double)tama_ct);
+            long exp_num = (long)(GetExp * 2.0d / tama_ct);
             if(exp_num <= 0) { exp_num = 1; }
 
             for(int i = 0; i < tama_ct; i++) {
@@ -1070,8 +1069,8 @@ public class TekiScript : MonoBehaviour
 
         Vector3 vdir = (Player_vec - Base_vec).normalized;
         // Atan2 gives the direction from +x. Subtracting 90 aligns a sprite that faces +y with it.
-        float rad = Mathf.Atan2(vdir.y, vdir.x) * Mathf.Rad2Deg - 90f;
-        GO.transform.rotation = Quaternion.Euler(0, 0, rad);
+        float deg = Mathf.Atan2(vdir.y, vdir.x) * Mathf.Rad2Deg - 90f;
+        GO.transform.rotation = Quaternion.Euler(0, 0, deg);
 
 
         TamaSc.SetTamaData(this.gameObject, vdir, BaseTekiSc.AtkData[atkno].Speed);

@@ -157,13 +157,13 @@ public class TekiTamaScript : MonoBehaviour {
         {
             Vector3 pos = gameObject.transform.position;
             pos.z = 0.0f;
-            // The hit effect comes from the enemy's pool slot 2, so a bullet set up with a null enemy
+            // The hit effect comes from the enemy's HIT pool, so a bullet set up with a null enemy
             // shows none. "is not null" still reads a destroyed enemy's fields. The slot may be
             // empty, hence the null check.
-            GameObject SaveObj = TekiSc is not null ? TekiSc.RunMSc.PlayerPoolObj[2].GetInstance() : null;
-            if (SaveObj != null)
+            GameObject HitObj = TekiSc is not null ? TekiSc.RunMSc.PlayerPoolObj[(int)EN_POOL_OBJ.HIT].GetInstance() : null;
+            if (HitObj != null)
             {
-                SaveObj.transform.position = pos;
+                HitObj.transform.position = pos;
             }
             GetComponent<Collider2D>().enabled = false;
             HitFlg = true;
