@@ -62,11 +62,11 @@ public class AreaManagerScript : MonoBehaviour
         RunManagerSc.KayakuDaruWaveNo = waveno;
 
         //予備兵全読み込み
-        for (int area = 0; area < StageDatas.Length; area++)
+        for (int stage = 0; stage < StageDatas.Length; stage++)
         {
-            for (int wave = 0; wave < StageDatas[area].WaveObj.Length; wave++)
+            for (int wave = 0; wave < StageDatas[stage].WaveObj.Length; wave++)
             {
-                WaveScript wsc = StageDatas[area].WaveObj[wave].GetComponent<WaveScript>();
+                WaveScript wsc = StageDatas[stage].WaveObj[wave].GetComponent<WaveScript>();
 
                 for (int tekino = 0; tekino < wsc.TekiObj.Count; tekino++)
                 {
@@ -154,7 +154,6 @@ public class AreaManagerScript : MonoBehaviour
     public void StartWave(float wait_time, int stageno)
     {
         SetNowWaveList();
-         WaveCtDown = NowWaveScList[WaveNo].NextWaveTime;
 
         StartCoroutine(StartNextWaveCoroutine(wait_time, stageno));
        

@@ -48,10 +48,9 @@ public class SpTamaBakuhatuScript : MonoBehaviour {
           return;
         }
         PTamaSc.BakuhatuHitDraw(other.gameObject.transform.position, EN_HIT_TYPE.NORMAL);
-        double _damage = 1d;
         ts.MyBaseTekiScript.MyTekiSc.SpHitFlg = true;
         ts.MyBaseTekiScript.MyTekiSc.SpHitKaijyo = 0.12f;
-        ts.MyBaseTekiScript.MyTekiSc.DamageUketa(PTamaSc.Damage * _damage, PTamaSc.DamageKeisuu);
+        ts.MyBaseTekiScript.MyTekiSc.DamageUketa(PTamaSc.Damage, PTamaSc.DamageKeisuu);
       }
       else {
         Debug.LogError("TekiHitBaiScriptがついていない");

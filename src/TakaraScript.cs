@@ -30,7 +30,7 @@ public class TakaraScript : MonoBehaviour {
     // Y ≈ -5.30.
     if (1f * Screen.width / Screen.height < 0.56338) {
       //画面比率調整
-      float _bai = 1f / (1136f / (Screen.height / ((float)Screen.width / 640f)));
+      float _bai = 1f / (1136f / (Screen.height / (Screen.width / 640f)));
       TakaraYPos = -4.7f * _bai;
     }
     else {
@@ -74,7 +74,6 @@ public class TakaraScript : MonoBehaviour {
       SingletonMonoBehaviour<SoundManager>.Instance.PlaySE(EN_SE_SYSTEM.SE_CHIRIN, false);
       // Only the particle object is destroyed, so the chest stays visible in its slot.
       Destroy(TakaraParticle.gameObject, 0.1f);
-      return;
     });
     seq.Play();
   }

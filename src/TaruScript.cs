@@ -36,7 +36,7 @@ public class TaruScript : MonoBehaviour {
     Init_X = 3f;
     // On screens narrower than 9:16, the walls and spawn X widen; at 640x1280, _bai ≈ 0.887.
     if (1f * Screen.width / Screen.height < 0.5625f) {
-      float _bai = 1136f / (Screen.height / ((float)Screen.width / 640f));
+      float _bai = 1136f / (Screen.height / (Screen.width / 640f));
       Bound_X *= _bai;
       Init_X *= _bai;
     }
@@ -68,8 +68,7 @@ public class TaruScript : MonoBehaviour {
 
   public void SetTaruData(double atk_num, int atk_keisuu, GameObject go) {
     NowTuyosa = Tuyosa;
-    int _angle = Random.Range(0, 2);
-    if (_angle == 0) {
+    if (Random.Range(0, 2) == 0) {
       this.gameObject.transform.position = new Vector3(Init_X, 5f, 0f);
       MyRigid2D.AddForce(new Vector2(-2f, -0.5f));
     }

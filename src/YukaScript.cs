@@ -14,10 +14,6 @@ public class YukaScript : MonoBehaviour {
 
     RunManagerScript RunMSc;
 
-    public YukaScript()
-    {
-    }
-
     void Start()
     {
         base_pos = new Vector3(0, base_y, 0);
