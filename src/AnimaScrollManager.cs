@@ -141,8 +141,8 @@ public class AnimaScrollManager : MonoBehaviour
 
         for (int i = 0; i < AnimaSprite.Length; i++)
         {
-            // Sprite i counts as owned only when item level slot i + 2 is above zero.
-            if (PDataMSc.GameData.ItemLv[2 + i] <= 0)
+            // Sprite i counts as owned only when the level of item EN_ANIMA_NORMAL_LV1 + i is above zero.
+            if (PDataMSc.GameData.ItemLv[(int)EN_ITEM_KIND.EN_ANIMA_NORMAL_LV1 + i] <= 0)
             {
                 continue;
             }

@@ -34,11 +34,11 @@ public class BuyScript : MonoBehaviour {
     /// </summary>
     public void SetPosition(int ct)
     {
-        int Ava = ct % 2;
+        int Yoko = ct % 2;
 
-        int Tate = (int)(ct / 2);
+        int Tate = ct / 2;
         float X = 0.0f;
-        if (Ava == 0)
+        if (Yoko == 0)
         {
             X = -152.0f;
         }
@@ -46,7 +46,7 @@ public class BuyScript : MonoBehaviour {
         {
             X = 152.0f;
         }
-        float Y = (float)(-Tate * 200 + 300);
+        float Y = -Tate * 200 + 300;
 
         this.gameObject.transform.localPosition = new Vector3(X, Y, 0);
 

@@ -44,7 +44,7 @@ public class ItemViewScript : MonoBehaviour {
         SortList = new List<ItemSortClass>();
         // Loops over 49 items, which the item tables must all cover. Only items with a nonzero
         // Osusume value can be recommended.
-        for ( int i = 0; i < 49; i++ ) {
+        for ( int i = 0; i < (int)EN_ITEM_KIND.EN_ITEM_MAXNUM; i++ ) {
             if ( PDataMSc.ExItemData.param[i].Osusume != 0 ) {
                 SortList.Add( new ItemSortClass( (EN_ITEM_KIND)i, (int)( PDataMSc.ExItemData.param[i].Osusume ) ) );
             }
@@ -200,7 +200,7 @@ public class ItemViewScript : MonoBehaviour {
         ScrollObj.SetActive( true );
         NotOsusumeTextObj.SetActive( false );
 
-        for ( int i = 0; i < 49; i++ ) {
+        for ( int i = 0; i < (int)EN_ITEM_KIND.EN_ITEM_MAXNUM; i++ ) {
             if ( PDataMSc.ExItemData.param[i].RareNum == (int)Active_Tab ) {
                 GameObject item_obj = Instantiate( PreItemObj, ScrollContentObj.transform );
                 item_obj.GetComponent<ItemScript>().SetItemData( (EN_ITEM_KIND)i, gameObject );

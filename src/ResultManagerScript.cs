@@ -175,7 +175,7 @@ public class ResultManagerScript : MonoBehaviour {
         }
 
         // A non-zero first entry in DropSkinData means at least one skin dropped this round.
-        if (PDataMSc.DropSkinData[0] != 0)
+        if (PDataMSc.DropSkinData[0] != EN_ITEM_KIND.EN_NON_ITEM)
         {
             DropItemDialogFlg = true;
         }

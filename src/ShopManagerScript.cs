@@ -95,7 +95,7 @@ public class ShopManagerScript : MonoBehaviour
     }
 
     //计时器
-    private int ConvertDateTimeToLong(DateTime time)
+    private int ConvertDateTimeToInt(DateTime time)
     {
         DateTime dt = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
         return (int)(time - dt).TotalSeconds;
@@ -105,7 +105,7 @@ public class ShopManagerScript : MonoBehaviour
     {
         // Seconds since the Unix epoch measured against local midnight of 1970-01-01, so "time"
         // and now share one base; a stored deadline 1800 above now gives TimeLeft 1800.
-        int now = ConvertDateTimeToLong(System.DateTime.Now);
+        int now = ConvertDateTimeToInt(System.DateTime.Now);
         // A missing key reads as 0, which makes TimeLeft negative, so the first claim always goes
         // straight to the ad.
         int then = PlayerPrefs.GetInt("time");
@@ -117,8 +117,8 @@ public class ShopManagerScript : MonoBehaviour
             {
                 // The deadline is written only after the ad succeeds, so a failed or skipped video
                 // leaves the reward claimable.
-                PlayerPrefs.SetInt("time", ConvertDateTimeToLong(System.DateTime.Now) + 1800);
-                Debug.Log(ConvertDateTimeToLong(System.DateTime.Now));
+                PlayerPrefs.SetInt("time", ConvertDateTimeToInt(System.DateTime.Now) + 1800);
+                Debug.Log(ConvertDateTimeToInt(System.DateTime.Now));
                 getReward(1);
             },
             () => {
@@ -241,8 +241,8 @@ public class ShopManagerScript : MonoBehaviour
 		{
 			HttpWebRequest httpWRQ = (HttpWebRequest)WebRequest.Create("http://open.baidu.com/special/time/");
 			httpWRQ.Headers.Add("content", "text/html; charset=gbk");
-			using HttpWebResponse httpWoRQ = (HttpWebResponse)httpWRQ.GetResponse();
-			using System.IO.Stream stream = httpWoRQ.GetResponseStream();
+			using HttpWebResponse httpWRS = (HttpWebResponse)httpWRQ.GetResponse();
+			using System.IO.Stream stream = httpWRS.GetResponseStream();
 			using System.IO.StreamReader streamReader = new System.IO.StreamReader(stream, System.Text.Encoding.GetEncoding("gbk"));
 			string html = streamReader.ReadToEnd();
 			Func<string, string> regCallback = p =>
@@ -251,13 +251,11 @@ public class ShopManagerScript : MonoBehaviour
 				return r.Matches(p)[0].Value;
 			};
 			// Keeps the first 10 digits, the whole seconds of the value inside baidu_time(...).
-			string json = regCallback(html).Substring(0, 10);
-			stream.Dispose();
-			streamReader.Dispose();
+			string seconds = regCallback(html).Substring(0, 10);
 			DateTime dt = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
 			// Appending seven zeros turns seconds into 100-nanosecond ticks, the unit
 			// TimeSpan(long) expects: 10 seconds become 100000000 ticks.
-			long t = long.Parse(json + "0000000");
+			long t = long.Parse(seconds + "0000000");
 			TimeSpan toNow = new TimeSpan(t);
 			dateTime = dt.Add(toNow).ToString("yyyyMMdd");
 			ok = true;

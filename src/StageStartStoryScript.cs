@@ -266,15 +266,14 @@ public class StageStartStoryScript : MonoBehaviour
     {
         BattleSceneFlg = bflg;
 
-        int _sno = sno;
         SetImageViewNo(sno);
 
         // ステージの解放と、チュートリアル状態の判定
-        if (_sno > SingletonMonoBehaviour<PlayerDataManagerScript>.Instance.GameData.StageClearNo                 // ステージの解放
+        if (sno > SingletonMonoBehaviour<PlayerDataManagerScript>.Instance.GameData.StageClearNo                 // ステージの解放
             || SingletonMonoBehaviour<PlayerDataManagerScript>.Instance.GameData.TutorialSt == 0)
         {
             OyaManagerObj = oya_obj;
-            ViewClearNo = _sno;
+            ViewClearNo = sno;
             EndClearNo = eno;
 
             SkipObj.SetActive(true);

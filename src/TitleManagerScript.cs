@@ -163,8 +163,8 @@ public class TitleManagerScript : MonoBehaviour
 		
 		if (CheckButton()) return;
         var channelId = com.norriria.gameworks.SingletonMono<com.norriria.gameworks.GameworksTrackerMgr>.Instance.GetChannelID();
-        string url = GameConsts.BUNDLE_ID;
-        SimpleWebview.ShowWebviewInformation(url, channelId, Application.platform, ()=>{
+        string bundleID = GameConsts.BUNDLE_ID;
+        SimpleWebview.ShowWebviewInformation(bundleID, channelId, Application.platform, ()=>{
             //finish webview
         });
     }

@@ -344,9 +344,9 @@ public class YomikaesiStoryScript : MonoBehaviour
         }
         else
         {
-            for (int array=0;array< BossBGMNo.Length; array++)
+            for (int i=0;i< BossBGMNo.Length; i++)
             {
-                if (ViewClearNo == BossBGMNo[array])
+                if (ViewClearNo == BossBGMNo[i])
                 {
                     SingletonMonoBehaviour<SoundManager>.Instance.PlayBGM(EN_BGM_KIND.BGM_BOSS);
                     SingletonMonoBehaviour<SoundManager>.Instance.BGMVolumeChange(0.25f);      //開くと大きくなるので少し小さくする
