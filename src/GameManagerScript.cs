@@ -418,10 +418,10 @@ public class GameManagerScript : SingletonMonoBehaviour<GameManagerScript>
         }
         else
         {
-            GameObject rowwaveobj = GameObject.Find("ResultManager");
-            if (rowwaveobj != null)
+            GameObject resultobj = GameObject.Find("ResultManager");
+            if (resultobj != null)
             {
-                ResultManagerScript rsc = rowwaveobj.GetComponent<ResultManagerScript>();
+                ResultManagerScript rsc = resultobj.GetComponent<ResultManagerScript>();
                 if (rsc.ShopMSc.gameObject.activeSelf)
                 {
                     SingletonMonoBehaviour<GameManagerScript>.Instance.BackButtonAction = rsc.ShopMSc.BackButtonOn;
