@@ -134,7 +134,9 @@ public class BattleTests : GameTest
         Assert.Equal(2.15f, girl.transform.position.x, 2);
         Assert.False(gauge.gameObject.activeInHierarchy);
 
-        // a hit mid-attack resumes the jump as a jump, and the damage pose gives way to it
+        // a hit mid-attack resumes the jump as a jump, and the damage pose gives way to it;
+        // the girl's collider is off so that the enemies' random fire adds no hit of its own
+        girl.PlayerAtarihantei(false);
         Do("down TapGamen", "up TapGamen", "wait 0.3", "down TapGamen", "wait 0.2");
         Assert.Equal(EN_PLAYER_STATUS.ATK, girl.Player_Status);
         girl.HpChange(-1);
